@@ -1,0 +1,5 @@
+public class ACEColumnDescription{
+  public string tableName;
+  public string columnName;
+  public bool isNullable;
+}

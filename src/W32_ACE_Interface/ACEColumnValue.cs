@@ -1,0 +1,4 @@
+public class ACEColumnValue{
+  public string value;
+  public bool isNull;
+}
