@@ -8,6 +8,15 @@ unsafe static public void SplitDateTime(Int64 dateTimeT, int* year, int *month,
   Converter.SplitDateTime(dateTimeT, year, month, day, hour,
 			  minute, second);
 }
+unsafe static public DateTime ConvertDateTime(Int64 dateTimeT){
+  if(dateTimeT == 0){
+    return default(DateTime);
+  }
+  int year, month, day, hour, minute, second;
+  SplitDateTime(dateTimeT, &year, &month, &day, &hour, &minute, &second);
+  return new DateTime(year, month, day, hour, minute, second);
+}
+
 unsafe static public DateTimeC* ConvertDateTime(DateTimeC* t, 
 					DateTime? dateTime){
   if(dateTime == null){

@@ -29,6 +29,12 @@ public class AccessEngine{
     }
   }
 
+  unsafe public API_RETURN_CODES_CS Login(String userName, String password, String computer){
+    fixed(char* pUserName = userName, pPassword = password, pComputer = computer){
+      return((API_RETURN_CODES_CS)Module1.Logon(this.m_pUnmanagedACEInterface, pUserName, pPassword, pComputer));
+    }
+  }
+
   unsafe public API_RETURN_CODES_CS Logout(){
     return((API_RETURN_CODES_CS)Converter.aceInterface_logout(this.m_pUnmanagedACEInterface));
   }

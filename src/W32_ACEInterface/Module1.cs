@@ -1,0 +1,302 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+using b;
+
+internal unsafe partial class Module1
+{
+	// start-up state of the module
+	internal static bool mc;
+
+	internal static bool mj;
+
+	internal static bool ma;
+
+	internal static int md;
+
+	internal static bool mg;
+
+	internal unsafe static delegate*<void>* mt;
+
+	internal unsafe static delegate*<void>* mx;
+
+	internal static uint mu;
+
+	internal static uint __scrt_native_dllmain_reason;
+
+	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool agz()
+	{
+		return !Module1.ma;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool aha()
+	{
+		return !Module1.ma;
+	}
+
+	internal static void ahd()
+	{
+		Module1.ma = true;
+	}
+
+	internal static void ahr(LanguageSupport* t)
+	{
+		Module1.InitializeDefaultAppDomain(t);
+	}
+
+	internal static void ahu()
+	{
+		Module1.ma = false;
+	}
+
+	internal static void aih(object value)
+	{
+		Module1.lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+	}
+
+	internal unsafe static void* aii()
+	{
+		return Module1.lockHandle;
+	}
+
+	internal static void aij()
+	{
+		if (Module1.lockHandle != null)
+		{
+			GCHandle.FromIntPtr(new IntPtr(Module1.lockHandle)).Free();
+			Module1.lockHandle = null;
+		}
+	}
+
+	internal static void _app_exit_callback()
+	{
+	}
+
+	internal static void _exit_callback()
+	{
+	}
+
+	// string holders: give the holder a copy of the other's string, releasing its old one
+	internal static void AssignString(int* t, int other)
+	{
+		char* copy = null;
+		if (other != 0)
+		{
+			int length = new string((char*)other).Length;
+			copy = Module1.ACEAllocString(length + 1);
+			Buffer.MemoryCopy((void*)other, copy, (length + 1) * 2, (length + 1) * 2);
+		}
+		if (*t != 0)
+		{
+			Module1.ACEDeleteString((char*)(*t));
+		}
+		*t = (int)copy;
+	}
+
+	internal static void ns(k* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void ns(int t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void nc(j* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void ne(i* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void mz(h* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void nn(g* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void om(q* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void op(p* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void ny(o* t, int other)
+	{
+		Module1.AssignString((int*)t, other);
+	}
+
+	internal static void nw(EntranceInfoT* t)
+	{
+		*(int*)t = 0;
+	}
+
+	internal unsafe static char* up(MarshalFixedLengthStrings* t)
+	{
+		return (char*)(*(int*)t);
+	}
+
+	internal static void uw(MarshalStrings* t)
+	{
+		uint num = (uint)(*(int*)t);
+		if (num != 0)
+		{
+			Module1.FreeMemory((void*)num);
+		}
+		*(int*)t = 0;
+	}
+
+	// refresh helpers: copy the native object's numeric getters into the wrapper
+	internal static void se(Authorizations* t)
+	{
+		_Authorizations* native = (_Authorizations*)(*(int*)((IntPtr)t + 72));
+		*(int*)((IntPtr)t + 32) = Module1.NativeAuthorizationsGetInt32(native);
+		*(short*)((IntPtr)t + 40) = Module1.NativeAuthorizationsGetInt16A(native);
+		*(short*)((IntPtr)t + 42) = Module1.NativeAuthorizationsGetInt16B(native);
+		*(short*)((IntPtr)t + 44) = Module1.NativeAuthorizationsGetInt16C(native);
+		*(long*)((IntPtr)t + 48) = Module1.NativeAuthorizationsGetInt64A(native);
+		*(long*)((IntPtr)t + 56) = Module1.NativeAuthorizationsGetInt64B(native);
+	}
+
+	internal static void sx(Cards* t, [MarshalAs(UnmanagedType.U1)] bool all)
+	{
+		_Cards* native = (_Cards*)(*(int*)((IntPtr)t + 124));
+		*(int*)((IntPtr)t + 84) = Module1.NativeCardsGetInt32(native);
+		*(short*)((IntPtr)t + 88) = Module1.NativeCardsGetInt16A(native);
+		*(short*)((IntPtr)t + 90) = Module1.NativeCardsGetInt16B(native);
+		*(short*)((IntPtr)t + 92) = Module1.NativeCardsGetInt16C(native);
+		*(long*)((IntPtr)t + 96) = Module1.NativeCardsGetInt64A(native);
+		*(long*)((IntPtr)t + 104) = Module1.NativeCardsGetInt64B(native);
+		*(long*)((IntPtr)t + 112) = Module1.NativeCardsGetInt64C(native);
+	}
+
+	internal static void ui(DayModelsAC* t)
+	{
+		_DayModelsAC* native = (_DayModelsAC*)(*(int*)((IntPtr)t + 3192));
+		*(short*)((IntPtr)t + 3160) = Module1.NativeDayModelsGetInt16A(native);
+		*(short*)((IntPtr)t + 3162) = Module1.NativeDayModelsGetInt16B(native);
+		*(long*)((IntPtr)t + 3168) = Module1.NativeDayModelsGetInt64A(native);
+		*(long*)((IntPtr)t + 3176) = Module1.NativeDayModelsGetInt64B(native);
+	}
+
+	internal static void vl(PegaSysCard* t)
+	{
+		_PegaSysCard* native = (_PegaSysCard*)(*(int*)((IntPtr)t + 80));
+		*(long*)((IntPtr)t + 56) = Module1.NativePegaSysCardGetInt64A(native);
+		*(long*)((IntPtr)t + 64) = Module1.NativePegaSysCardGetInt64B(native);
+	}
+
+	// the natives of these PegaSys objects have no numeric getter
+	internal static void vs(PegaSysCardStatus* t)
+	{
+	}
+
+	internal static void wb(PegaSysDoor* t)
+	{
+	}
+
+	internal static void wk(PegaSysGroup* t)
+	{
+	}
+
+	internal static void ws(PegaSysDoorGroup* t)
+	{
+	}
+
+	internal static void xa(PegaSysGroupsPerAuth* t)
+	{
+	}
+
+	internal static void xi(PegaSysAuthPerPerson* t)
+	{
+	}
+
+	internal static void yh(Persons* t)
+	{
+		_Persons* native = (_Persons*)(*(int*)((IntPtr)t + 1864));
+		*(int*)((IntPtr)t + 1816) = Module1.NativePersonsGetInt32(native);
+		*(short*)((IntPtr)t + 1820) = Module1.NativePersonsGetInt16A(native);
+		*(short*)((IntPtr)t + 1822) = Module1.NativePersonsGetInt16B(native);
+		*(short*)((IntPtr)t + 1824) = Module1.NativePersonsGetInt16C(native);
+		*(long*)((IntPtr)t + 1832) = Module1.NativePersonsGetInt64A(native);
+		*(long*)((IntPtr)t + 1840) = Module1.NativePersonsGetInt64B(native);
+		*(long*)((IntPtr)t + 1848) = Module1.NativePersonsGetInt64C(native);
+	}
+
+	internal static void aay(Companies* t)
+	{
+		_Companies* native = (_Companies*)(*(int*)((IntPtr)t + 120));
+		*(int*)((IntPtr)t + 72) = Module1.NativeCompaniesGetInt32(native);
+		*(short*)((IntPtr)t + 76) = Module1.NativeCompaniesGetInt16A(native);
+		*(short*)((IntPtr)t + 78) = Module1.NativeCompaniesGetInt16B(native);
+		*(short*)((IntPtr)t + 80) = Module1.NativeCompaniesGetInt16C(native);
+		*(long*)((IntPtr)t + 88) = Module1.NativeCompaniesGetInt64A(native);
+		*(long*)((IntPtr)t + 96) = Module1.NativeCompaniesGetInt64B(native);
+		*(long*)((IntPtr)t + 104) = Module1.NativeCompaniesGetInt64C(native);
+	}
+
+	internal static void abi(SpecialDays* t)
+	{
+		_SpecialDays* native = (_SpecialDays*)(*(int*)((IntPtr)t + 2672));
+		*(int*)((IntPtr)t + 2640) = Module1.NativeSpecialDaysGetInt32(native);
+		*(short*)((IntPtr)t + 2644) = Module1.NativeSpecialDaysGetInt16A(native);
+		*(short*)((IntPtr)t + 2646) = Module1.NativeSpecialDaysGetInt16B(native);
+		*(long*)((IntPtr)t + 2648) = Module1.NativeSpecialDaysGetInt64A(native);
+		*(long*)((IntPtr)t + 2656) = Module1.NativeSpecialDaysGetInt64B(native);
+	}
+
+	internal static void aec(TimeModels* t)
+	{
+		_TimeModels* native = (_TimeModels*)(*(int*)((IntPtr)t + 584));
+		*(int*)((IntPtr)t + 544) = Module1.NativeTimeModelsGetInt32A(native);
+		*(int*)((IntPtr)t + 552) = Module1.NativeTimeModelsGetInt32B(native);
+		*(short*)((IntPtr)t + 556) = Module1.NativeTimeModelsGetInt16A(native);
+		*(short*)((IntPtr)t + 558) = Module1.NativeTimeModelsGetInt16B(native);
+		*(long*)((IntPtr)t + 560) = Module1.NativeTimeModelsGetInt64A(native);
+		*(long*)((IntPtr)t + 568) = Module1.NativeTimeModelsGetInt64B(native);
+	}
+
+	internal static void aen(Visitors* t)
+	{
+		_Visitors* native = (_Visitors*)(*(int*)((IntPtr)t + 1908));
+		*(short*)((IntPtr)t + 1860) = Module1.NativeVisitorsGetInt16A(native);
+		*(short*)((IntPtr)t + 1862) = Module1.NativeVisitorsGetInt16B(native);
+		*(long*)((IntPtr)t + 1864) = Module1.NativeVisitorsGetInt64A(native);
+		*(long*)((IntPtr)t + 1872) = Module1.NativeVisitorsGetInt64B(native);
+		*(int*)((IntPtr)t + 1884) = Module1.NativeVisitorsGetInt32(native);
+		*(short*)((IntPtr)t + 1888) = Module1.NativeVisitorsGetInt16C(native);
+		*(short*)((IntPtr)t + 1890) = Module1.NativeVisitorsGetInt16D(native);
+		*(long*)((IntPtr)t + 1896) = Module1.NativeVisitorsGetInt64C(native);
+	}
+
+	internal static void aem(Visitors* t)
+	{
+		Module1.aen(t);
+	}
+
+	// session calls that the engine's library has and the declarations above lack
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern char* NativeInterfaceGetCommonClientId(ACEInterfaceBase* p0);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static extern bool NativeInterfaceIsVisitorManagementLicenseKey(ACEInterfaceBase* p0);
+}
