@@ -58,6 +58,55 @@ internal unsafe static class Converter
 		return Module1.NativeInterfaceIsVisitorManagementLicenseKey((ACEInterfaceBase*)(*(int*)t));
 	}
 
+	internal static Authorizations* callNewAuthorizations(Authorizations* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 72) = (int)Module1.NativeAuthorizationsConstruct((_Authorizations*)Module1.NewNative(t, 76U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal static void callDeleteAuthorizations(Authorizations* t)
+	{
+		Module1.DeleteNative(t, 72);
+	}
+
+	internal static Companies* callNewCompanies(Companies* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 120) = (int)Module1.NativeCompaniesConstruct((_Companies*)Module1.NewNative(t, 124U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal static void callDeleteCompanies(Companies* t)
+	{
+		Module1.DeleteNative(t, 120);
+	}
+
+	internal static Query* callCtorQuery(Query* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 8) = (int)Module1.NativeQueryConstruct((_ACEQuery*)Module1.NewNative(t, 12U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal static void callDtorQuery(Query* t)
+	{
+		Module1.QueryClose(t);
+		Module1.DeleteNative(t, 8);
+	}
+
+	internal static bool queryFetchNextRow(Query* t)
+	{
+		return Module1.QueryFetchNext(t);
+	}
+
+	internal static int queryGetNumColumns(Query* t)
+	{
+		return Module1.QueryGetColumnCount(t);
+	}
+
+	internal static void queryDeleteCurRecSet(Query* t)
+	{
+		Module1.QueryClose(t);
+	}
+
 	internal static long ConvertDateTime(int year, int month, int day, int hour, int minute, int second)
 	{
 		return Module1.MakeTime64(year, month, day, hour, minute, second);
@@ -80,6 +129,21 @@ internal unsafe static class CCommonNew
 	internal static CW32_ACEInterface* new_CW32_ACEInterface()
 	{
 		return (CW32_ACEInterface*)Module1.@new(4U);
+	}
+
+	internal static Authorizations* new_Authorizations()
+	{
+		return (Authorizations*)Module1.@new(76U);
+	}
+
+	internal static Companies* new_Companies()
+	{
+		return (Companies*)Module1.@new(124U);
+	}
+
+	internal static Query* new_cmQuery()
+	{
+		return (Query*)Module1.@new(12U);
 	}
 
 	internal static void delete_(void* p)

@@ -290,6 +290,53 @@ internal unsafe partial class Module1
 		Module1.aen(t);
 	}
 
+	// the stand-in's native objects are handles of this size, built in place by their NativeXConstruct
+	internal const uint NativeObjectSize = 8U;
+
+	// zeroes the wrapper and hands out the block for its native object
+	internal unsafe static void* NewNative(void* t, uint size)
+	{
+		new Span<byte>(t, (int)size).Clear();
+		return Module1.@new(Module1.NativeObjectSize);
+	}
+
+	// destroys and frees the native object whose address the wrapper keeps at offset
+	internal static void DeleteNative(void* t, int offset)
+	{
+		_Basics* native = (_Basics*)(*(int*)((IntPtr)t + offset));
+		if (native != null)
+		{
+			Module1.NativeBasicsDestroy(native);
+			Module1.delete(native, Module1.NativeObjectSize);
+		}
+		*(int*)((IntPtr)t + offset) = 0;
+	}
+
+	// calls the engine's library has for every native object and the declarations above lack
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern char* NativeBasicsGetField(_Basics* p0, char* p1);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern API_RETURN_CODES NativeBasicsSetField(_Basics* p0, char* p1, char* p2);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern API_RETURN_CODES NativeBasicsCreate(_Basics* p0);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern API_RETURN_CODES NativeBasicsUpdate(_Basics* p0);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern API_RETURN_CODES NativeBasicsDelete(_Basics* p0);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void NativeBasicsDestroy(_Basics* p0);
+
 	// session calls that the engine's library has and the declarations above lack
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]

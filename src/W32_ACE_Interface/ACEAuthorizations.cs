@@ -67,6 +67,46 @@ public class ACEAuthorizations : ACEObject, IDisposable {
     return(*(Int32 *)((byte *)this.m_pUnmanagedAuthorizations + 32));
   }
 
+  unsafe private _Basics* GetNative(){
+    return((_Basics*)(*(int*)((byte*)this.m_pUnmanagedAuthorizations + 72)));
+  }
+
+  unsafe private void Refresh(){
+    Module1.se(this.m_pUnmanagedAuthorizations);
+  }
+
+  unsafe public override API_RETURN_CODES_CS Get(String authorizationId){
+    fixed(char* pId = authorizationId){
+      return(this.TranslateResultAndGetAllFields(Module1.AuthorizationsLoad(this.m_pUnmanagedAuthorizations, pId)));
+    }
+  }
+
+  unsafe public override API_RETURN_CODES_CS Add(){
+    return(ACEFields.Store(this.GetNative(), this.Fields, Module1.NativeBasicsCreate, this.Refresh));
+  }
+
+  unsafe public override API_RETURN_CODES_CS Update(){
+    return(ACEFields.Store(this.GetNative(), this.Fields, Module1.NativeBasicsUpdate, this.Refresh));
+  }
+
+  unsafe public override API_RETURN_CODES_CS Delete(){
+    return(ACEFields.Store(this.GetNative(), null, Module1.NativeBasicsDelete, this.Refresh));
+  }
+
+  unsafe protected override bool GetAllFields(){
+    return(ACEFields.Read(this.GetNative(), this.Fields));
+  }
+
+  //! The fields as they travel to and from the native object
+  private void Fields(ACEFields fields){
+    fields.Field("SHORTNAME", ref this.SHORTNAME);
+    fields.Field("MACID", ref this.MACID);
+    fields.Field("TMID", ref this.TMID);
+    fields.Field("CLIENTID", ref this.CLIENTID);
+    fields.Field("SPECIALFUNCTIONID", ref this.SPECIALFUNCTIONID);
+    fields.Field("NAME", ref this.NAME);
+  }
+
   private void ClearAllFields(){
     this.SHORTNAME = "";
     this.MACID = "";

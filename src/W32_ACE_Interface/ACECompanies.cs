@@ -76,6 +76,56 @@ public class ACECompanies : ACEObject, IDisposable {
     return(ACEDateTimeConverter.ConvertDateTime(*(Int64 *)((byte *)this.m_pUnmanagedCompany + 104)));
   }
 
+  unsafe private _Basics* GetNative(){
+    return((_Basics*)(*(int*)((byte*)this.m_pUnmanagedCompany + 120)));
+  }
+
+  unsafe private void Refresh(){
+    Module1.aay(this.m_pUnmanagedCompany);
+  }
+
+  unsafe public override API_RETURN_CODES_CS Get(String companyId){
+    fixed(char* pId = companyId){
+      return(this.TranslateResultAndGetAllFields(Module1.CompaniesLoad(this.m_pUnmanagedCompany, pId)));
+    }
+  }
+
+  unsafe public override API_RETURN_CODES_CS Add(){
+    return(ACEFields.Store(this.GetNative(), this.Fields, Module1.NativeBasicsCreate, this.Refresh));
+  }
+
+  unsafe public override API_RETURN_CODES_CS Update(){
+    return(ACEFields.Store(this.GetNative(), this.Fields, Module1.NativeBasicsUpdate, this.Refresh));
+  }
+
+  unsafe public override API_RETURN_CODES_CS Delete(){
+    return(ACEFields.Store(this.GetNative(), null, Module1.NativeBasicsDelete, this.Refresh));
+  }
+
+  unsafe protected override bool GetAllFields(){
+    return(ACEFields.Read(this.GetNative(), this.Fields));
+  }
+
+  //! The fields as they travel to and from the native object
+  private void Fields(ACEFields fields){
+    fields.Field("COMPANYNO", ref this.COMPANYNO);
+    fields.Field("NAME", ref this.NAME);
+    fields.Field("REMARKS", ref this.REMARKS);
+    fields.Field("STREETHOUSENO", ref this.STREETHOUSENO);
+    fields.Field("EMAIL", ref this.EMAIL);
+    fields.Field("CITY", ref this.CITY);
+    fields.Field("PHONE", ref this.PHONE);
+    fields.Field("FAX", ref this.FAX);
+    fields.Field("ATTENDANT", ref this.ATTENDANT);
+    fields.Field("MAILBOX", ref this.MAILBOX);
+    fields.Field("MOBILEPHONE", ref this.MOBILEPHONE);
+    fields.Field("HOMEPAGE", ref this.HOMEPAGE);
+    fields.Field("ZIPCODE", ref this.ZIPCODE);
+    fields.Field("COUNTRY", ref this.COUNTRY);
+    fields.Field("STATE", ref this.STATE);
+    fields.Field("STREETHOUSENOEXT", ref this.STREETHOUSENOEXT);
+  }
+
   private void ClearAllFields(){
     this.COMPANYNO = "";
     this.NAME = "";

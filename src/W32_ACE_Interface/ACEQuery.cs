@@ -44,6 +44,33 @@ public class ACEQuery : IDisposable {
     Converter.queryDeleteCurRecSet(m_pUnmanagedQuery);
   }
 
+  unsafe public API_RETURN_CODES_CS Execute(String selectColumns, String selectTables, String whereClause, String orderBy){
+    fixed(char* pSelectColumns = selectColumns, pSelectTables = selectTables, pWhereClause = whereClause, pOrderBy = orderBy){
+      return((API_RETURN_CODES_CS)Module1.QueryExecute(m_pUnmanagedQuery, pSelectColumns, pSelectTables, pWhereClause, pOrderBy));
+    }
+  }
+
+  unsafe public API_RETURN_CODES_CS GetColumnValue(int column, ACEColumnValue value){
+    ColumnValue columnValue;
+    API_RETURN_CODES result = Module1.QueryGetColumnValue(m_pUnmanagedQuery, column, &columnValue);
+    if(API_RETURN_CODES.API_NO_ERROR == result){
+      value.value = new String(columnValue.value);
+      value.isNull = columnValue.isNull;
+    }
+    return((API_RETURN_CODES_CS)result);
+  }
+
+  unsafe public API_RETURN_CODES_CS GetColumnDescription(int column, ACEColumnDescription description){
+    ColumnDescription columnDescription;
+    API_RETURN_CODES result = Module1.QueryGetColumnDescription(m_pUnmanagedQuery, column, &columnDescription);
+    if(API_RETURN_CODES.API_NO_ERROR == result){
+      description.tableName = new String(columnDescription.tableName);
+      description.columnName = new String(columnDescription.columnName);
+      description.isNullable = columnDescription.isNullable;
+    }
+    return((API_RETURN_CODES_CS)result);
+  }
+
   public AccessEngine GetAccessEngine(){
     return(m_AccessEngine);
   }

@@ -1,13 +1,22 @@
 // Stand-in for the access-control engine's native client library (acxbase) and the engine
-// server behind it, which cannot be had here. It keeps the session, its errors and a
-// low-address allocator for the blocks whose addresses the module keeps in 32-bit slots.
-// It commands no device and signs nobody in for real: any non-empty user name logs on.
+// server behind it, which cannot be had here. It keeps the session, its errors, one store of
+// records for the whole process (a table per object type, a record per id, each record a map
+// of field name to text), queries over it, and a low-address allocator for the blocks whose
+// addresses the module keeps in 32-bit slots. It commands no device and signs nobody in for
+// real: any non-empty user name logs on.
+//
+// Native objects: the caller allocates kNativeObjectSize (8) bytes and builds them in place
+// with their NativeXConstruct; the interface takes the 4156 bytes the module gives it.
 #include <sys/mman.h>
+#include <algorithm>
 #include <cstdint>
+#include <cstdio>
 #include <cstring>
 #include <ctime>
+#include <map>
 #include <mutex>
 #include <string>
+#include <vector>
 
 namespace {
 
@@ -75,6 +84,130 @@ Session* session(void* base) { return *static_cast<Session**>(base); }
 int fail(Session* s, int code) {
   s->lastError = code;
   return code;
+}
+
+// --- store
+typedef std::u16string Text;
+typedef std::map<Text, Text> Fields;
+
+struct Record {
+  Fields fields;
+  long long created = 0, updated = 0;
+  int number = 0;
+};
+
+struct Table {
+  const char16_t* name;
+  const char16_t* idColumn;
+  std::map<Text, Record> records;
+  int numbers = 0;
+};
+
+Table g_tables[] = {
+    {u"PERSONS", u"PERSID"},        {u"VISITORS", u"PERSID"},
+    {u"CARDS", u"CARDID"},          {u"COMPANIES", u"COMPANYID"},
+    {u"AUTHORIZATIONS", u"AUTHID"}, {u"TIMEMODELS", u"TMID"},
+    {u"DAYMODELSAC", u"DMID"},      {u"SPECIALDAYS", u"SDID"},
+    {u"SACARDS", u"SACARDID"},      {u"SACARDSTATUS", u"SACARDSTATUSID"},
+    {u"SADOORS", u"SADOORID"},      {u"SAGROUPS", u"SAGROUPID"},
+    {u"SADOORGROUPS", u"SADOORGROUPID"}, {u"SAGROUPSPERAUTH", u"SAGROUPPERAUTHID"},
+    {u"SAAUTHPERPERSON", u"SAAUTHPERPERSONID"}};
+enum TableIndex { kPersons, kVisitors, kCards, kCompanies, kAuthorizations, kTimeModels,
+                  kDayModels, kSpecialDays, kSaCards, kSaCardStatus, kSaDoors, kSaGroups,
+                  kSaDoorGroups, kSaGroupsPerAuth, kSaAuthPerPerson };
+unsigned g_lastId = 0;
+
+// a native object: the session it was built for and, for records, a working copy
+struct Native {
+  Session* session;
+  virtual ~Native() = default;
+};
+
+struct Object : Native {
+  Table* table;
+  Text id;  // of its record, empty before Load or Create
+  Fields fields;
+  int status = 0, number = 0;
+  long long created = 0, updated = 0, deleted = 0;
+};
+
+struct Cell {
+  Text text;
+  bool null;
+};
+
+struct QueryState : Native {
+  Table* table = nullptr;
+  std::vector<Text> columns;
+  std::vector<std::vector<Cell>> rows;
+  size_t next = 0;
+};
+
+template <class T>
+T* native(void* p) { return static_cast<T*>(*static_cast<Native**>(p)); }
+
+void* build(void* p, void* base, Native* n) {
+  n->session = session(base);
+  *static_cast<Native**>(p) = n;
+  return p;
+}
+
+void* construct(void* p, void* base, TableIndex table) {
+  Object* o = new Object();
+  o->table = &g_tables[table];
+  return build(p, base, o);
+}
+
+Text text(const char16_t* s) { return s ? Text(s) : Text(); }
+
+Text field(const Fields& fields, const Text& name) {
+  auto it = fields.find(name);
+  return it == fields.end() ? Text() : it->second;
+}
+
+// 0 when the session is logged on, else the failure
+int loggedOff(Native* n) { return n->session->loggedOn ? kOk : fail(n->session, kNotLoggedOn); }
+
+Record* record(Object* o) {
+  auto it = o->table->records.find(o->id);
+  return o->id.empty() || it == o->table->records.end() ? nullptr : &it->second;
+}
+
+void take(Object* o, const Text& id, const Record& r) {
+  o->id = id;
+  o->fields = r.fields;
+  o->status = 0;
+  o->number = r.number;
+  o->created = r.created;
+  o->updated = r.updated;
+  o->deleted = 0;
+}
+
+Text trim(const Text& s) {
+  size_t b = s.find_first_not_of(u' '), e = s.find_last_not_of(u' ');
+  return b == Text::npos ? Text() : s.substr(b, e - b + 1);
+}
+
+std::vector<Text> split(const Text& s, const Text& separator) {
+  std::vector<Text> parts;
+  size_t from = 0, at;
+  while ((at = s.find(separator, from)) != Text::npos) {
+    parts.push_back(trim(s.substr(from, at - from)));
+    from = at + separator.size();
+  }
+  parts.push_back(trim(s.substr(from)));
+  return parts;
+}
+
+std::vector<Text> columnsOf(const Table& t) {
+  std::vector<Text> names;
+  for (auto& r : t.records)
+    for (auto& f : r.second.fields)
+      if (f.first != t.idColumn) names.push_back(f.first);
+  std::sort(names.begin(), names.end());
+  names.erase(std::unique(names.begin(), names.end()), names.end());
+  names.insert(names.begin(), t.idColumn);
+  return names;
 }
 
 }  // namespace
@@ -162,6 +295,222 @@ bool NativeInterfaceDisconnectEventLog(void* base) {
   bool running = s->events;
   s->events = false;
   return running;
+}
+
+void* NativeAuthorizationsConstruct(void* p, void* base) { GUARD; return construct(p, base, kAuthorizations); }
+void* NativeCompaniesConstruct(void* p, void* base) { GUARD; return construct(p, base, kCompanies); }
+
+void NativeBasicsDestroy(void* p) {
+  GUARD;
+  delete native<Native>(p);
+}
+
+int ObjectLoad(void* p, const char16_t* id) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  auto it = o->table->records.find(text(id));
+  if (it == o->table->records.end()) return fail(o->session, kInvalidId);
+  take(o, it->first, it->second);
+  return kOk;
+}
+
+const char16_t* NativeBasicsGetField(void* p, const char16_t* name) {
+  GUARD;
+  Object* o = native<Object>(p);
+  auto it = o->fields.find(text(name));
+  return it == o->fields.end() ? u"" : it->second.c_str();
+}
+
+// an empty text unsets the field
+int NativeBasicsSetField(void* p, const char16_t* name, const char16_t* value) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  if (value && *value) o->fields[text(name)] = value;
+  else o->fields.erase(text(name));
+  return kOk;
+}
+
+int NativeBasicsCreate(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  auto& records = o->table->records;
+  Text id = field(o->fields, o->table->idColumn);
+  if (!id.empty() && records.count(id)) return fail(o->session, kInvalidParameter);
+  while (id.empty() || records.count(id)) {
+    char hex[9];
+    std::snprintf(hex, sizeof hex, "%08X", ++g_lastId);
+    id.assign(hex, hex + 8);
+  }
+  o->fields[o->table->idColumn] = id;
+  Record& r = records[id];
+  r.fields = o->fields;
+  r.created = std::time(nullptr);
+  r.number = ++o->table->numbers;
+  take(o, id, r);
+  return kOk;
+}
+
+int NativeBasicsUpdate(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  Record* r = record(o);
+  if (!r) return fail(o->session, kInvalidId);
+  o->fields[o->table->idColumn] = o->id;
+  r->fields = o->fields;
+  o->updated = r->updated = std::time(nullptr);
+  return kOk;
+}
+
+int NativeBasicsDelete(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  if (!record(o)) return fail(o->session, kInvalidId);
+  o->table->records.erase(o->id);
+  o->id.clear();
+  o->status = 1;
+  o->deleted = std::time(nullptr);
+  return kOk;
+}
+
+int ObjectStatus(void* p) { GUARD; return native<Object>(p)->status; }
+int ObjectNumber(void* p) { GUARD; return native<Object>(p)->number; }
+short ObjectZero16(void*) { return 0; }
+long long ObjectCreated(void* p) { GUARD; return native<Object>(p)->created; }
+long long ObjectUpdated(void* p) { GUARD; return native<Object>(p)->updated; }
+long long ObjectDeleted(void* p) { GUARD; return native<Object>(p)->deleted; }
+
+#define ALIAS(target) __attribute__((alias(#target)))
+int NativeAuthorizationsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativeAuthorizationsGetInt32(void*) ALIAS(ObjectNumber);
+short NativeAuthorizationsGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeAuthorizationsGetInt16B(void*) ALIAS(ObjectZero16);
+short NativeAuthorizationsGetInt16C(void*) ALIAS(ObjectZero16);
+long long NativeAuthorizationsGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeAuthorizationsGetInt64B(void*) ALIAS(ObjectUpdated);
+int NativeCompaniesLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativeCompaniesGetInt32(void*) ALIAS(ObjectStatus);
+short NativeCompaniesGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeCompaniesGetInt16B(void*) ALIAS(ObjectZero16);
+short NativeCompaniesGetInt16C(void*) ALIAS(ObjectZero16);
+long long NativeCompaniesGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeCompaniesGetInt64B(void*) ALIAS(ObjectUpdated);
+long long NativeCompaniesGetInt64C(void*) ALIAS(ObjectDeleted);
+
+// --- queries: one table; columns "*" or a list; where clauses COLUMN = 'text' joined by AND;
+// order by one column, ascending
+void* NativeQueryConstruct(void* p, void* base) { GUARD; return build(p, base, new QueryState()); }
+
+void NativeQueryClose(void* p) {
+  GUARD;
+  QueryState* q = native<QueryState>(p);
+  q->table = nullptr;
+  q->columns.clear();
+  q->rows.clear();
+  q->next = 0;
+}
+
+int NativeQueryExecute(void* p, const char16_t* columns, const char16_t* table,
+                       const char16_t* where, const char16_t* orderBy) {
+  GUARD;
+  QueryState* q = native<QueryState>(p);
+  if (int code = loggedOff(q)) return code;
+  NativeQueryClose(p);
+  Table* t = nullptr;
+  for (Table& candidate : g_tables)
+    if (trim(text(table)) == candidate.name) t = &candidate;
+  if (!t) return fail(q->session, kInvalidParameter);
+  std::vector<Text> known = columnsOf(*t);
+  auto unknown = [&](const Text& c) { return std::find(known.begin(), known.end(), c) == known.end(); };
+  std::vector<Text> selected = trim(text(columns)) == u"*" ? known : split(text(columns), u",");
+  Text order = trim(text(orderBy));
+  if (std::any_of(selected.begin(), selected.end(), unknown) || (!order.empty() && unknown(order)))
+    return fail(q->session, kInvalidParameter);
+  std::vector<std::pair<Text, Text>> conditions;
+  if (!trim(text(where)).empty()) {
+    for (const Text& clause : split(text(where), u" AND ")) {
+      size_t eq = clause.find(u'=');
+      Text value = eq == Text::npos ? Text() : trim(clause.substr(eq + 1));
+      if (value.size() < 2 || value.front() != u'\'' || value.find(u'\'', 1) != value.size() - 1 ||
+          unknown(trim(clause.substr(0, eq))))
+        return fail(q->session, kInvalidParameter);
+      conditions.emplace_back(trim(clause.substr(0, eq)), value.substr(1, value.size() - 2));
+    }
+  }
+
+  typedef std::pair<const Text, Record> Entry;
+  auto cell = [&](const Entry& r, const Text& c) {
+    auto it = r.second.fields.find(c);
+    return c == t->idColumn ? Cell{r.first, false}
+                            : it == r.second.fields.end() ? Cell{Text(), true} : Cell{it->second, false};
+  };
+  std::vector<const Entry*> matches;
+  for (const Entry& r : t->records)
+    if (std::all_of(conditions.begin(), conditions.end(), [&](const std::pair<Text, Text>& c) {
+          Cell found = cell(r, c.first);
+          return !found.null && found.text == c.second;
+        }))
+      matches.push_back(&r);
+  if (!order.empty())
+    std::stable_sort(matches.begin(), matches.end(),
+                     [&](const Entry* a, const Entry* b) { return cell(*a, order).text < cell(*b, order).text; });
+  q->table = t;
+  q->columns = selected;
+  for (const Entry* r : matches) {
+    std::vector<Cell> row;
+    for (const Text& c : selected) row.push_back(cell(*r, c));
+    q->rows.push_back(row);
+  }
+  return kOk;
+}
+
+bool NativeQueryFetchNext(void* p) {
+  GUARD;
+  QueryState* q = native<QueryState>(p);
+  if (q->next >= q->rows.size()) return false;
+  ++q->next;
+  return true;
+}
+
+int NativeQueryGetColumnCount(void* p) {
+  GUARD;
+  return int(native<QueryState>(p)->columns.size());
+}
+
+struct ColumnValue {
+  const char16_t* value;
+  bool isNull;
+};
+
+struct ColumnDescription {
+  const char16_t* tableName;
+  const char16_t* columnName;
+  bool isNullable;
+};
+
+int NativeQueryGetColumnValue(void* p, int column, ColumnValue* value) {
+  GUARD;
+  QueryState* q = native<QueryState>(p);
+  if (q->next == 0 || column < 0 || size_t(column) >= q->columns.size())
+    return fail(q->session, kInvalidParameter);
+  const Cell& cell = q->rows[q->next - 1][column];
+  value->value = cell.text.c_str();
+  value->isNull = cell.null;
+  return kOk;
+}
+
+int NativeQueryGetColumnDescription(void* p, int column, ColumnDescription* description) {
+  GUARD;
+  QueryState* q = native<QueryState>(p);
+  if (column < 0 || size_t(column) >= q->columns.size()) return fail(q->session, kInvalidParameter);
+  description->tableName = q->table->name;
+  description->columnName = q->columns[column].c_str();
+  description->isNullable = q->columns[column] != q->table->idColumn;
+  return kOk;
 }
 
 // local time, as _mktime64 and _localtime64_s give it
