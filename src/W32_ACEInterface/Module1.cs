@@ -312,6 +312,92 @@ internal unsafe partial class Module1
 		*(int*)((IntPtr)t + offset) = 0;
 	}
 
+	// destroys and frees the native object and the wrapper
+	internal static void ReleaseWrapper(void* t, int offset)
+	{
+		if (t != null)
+		{
+			Module1.DeleteNative(t, offset);
+			Module1.delete(t, 0U);
+		}
+	}
+
+	// the holder's string, which it then releases
+	internal unsafe static string TakeString(r* t)
+	{
+		string text = (*(int*)t != 0) ? new string((char*)(*(int*)t)) : "";
+		Module1.ReleaseString(t);
+		return text;
+	}
+
+	internal unsafe static Cards* Cards_Constructor(Cards* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 124) = (int)Module1.NativeCardsConstruct((_Cards*)Module1.NewNative(t, 128U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static SpecialDays* SpecialDays_Constructor(SpecialDays* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 2672) = (int)Module1.NativeSpecialDaysConstruct((_SpecialDays*)Module1.NewNative(t, 2680U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static DayModelsAC* DayModelsAC_Constructor(DayModelsAC* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 3192) = (int)Module1.NativeDayModelsConstruct((_DayModelsAC*)Module1.NewNative(t, 3200U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static TimeModels* TimeModels_Constructor(TimeModels* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 584) = (int)Module1.NativeTimeModelsConstruct((_TimeModels*)Module1.NewNative(t, 592U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static Persons* Persons_Constructor(Persons* t, CW32_ACEInterface* aceIntf)
+	{
+		*(int*)((IntPtr)t + 1864) = (int)Module1.NativePersonsConstruct((_Persons*)Module1.NewNative(t, 1872U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static API_RETURN_CODES Persons_DeletePhoto(Persons* t)
+	{
+		return Module1.PersonsDeletePicture(t);
+	}
+
+	internal unsafe static API_RETURN_CODES Persons_RemoveAllCards(Persons* t)
+	{
+		return Module1.PersonsRemoveAllCards(t);
+	}
+
+	internal unsafe static API_RETURN_CODES Persons_ClearPin(Persons* t)
+	{
+		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsClearPin((_Persons*)(*(int*)((IntPtr)t + 1864)));
+		if (api_RETURN_CODES == 0)
+		{
+			Module1.yh(t);
+		}
+		return api_RETURN_CODES;
+	}
+
+	internal unsafe static API_RETURN_CODES TimeModels_RemoveLastDayModel(TimeModels* t)
+	{
+		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsRemoveLastDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)));
+		if (api_RETURN_CODES == 0)
+		{
+			Module1.aec(t);
+		}
+		return api_RETURN_CODES;
+	}
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern API_RETURN_CODES NativePersonsClearPin(_Persons* p0);
+
+	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern API_RETURN_CODES NativeTimeModelsRemoveLastDayModel(_TimeModels* p0);
+
 	// calls the engine's library has for every native object and the declarations above lack
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]

@@ -401,6 +401,136 @@ long long NativeCompaniesGetInt64A(void*) ALIAS(ObjectCreated);
 long long NativeCompaniesGetInt64B(void*) ALIAS(ObjectUpdated);
 long long NativeCompaniesGetInt64C(void*) ALIAS(ObjectDeleted);
 
+void* NativeCardsConstruct(void* p, void* base) { GUARD; return construct(p, base, kCards); }
+void* NativeDayModelsConstruct(void* p, void* base) { GUARD; return construct(p, base, kDayModels); }
+void* NativePersonsConstruct(void* p, void* base) { GUARD; return construct(p, base, kPersons); }
+void* NativeSpecialDaysConstruct(void* p, void* base) { GUARD; return construct(p, base, kSpecialDays); }
+void* NativeTimeModelsConstruct(void* p, void* base) { GUARD; return construct(p, base, kTimeModels); }
+
+int NativeCardsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativeCardsGetInt32(void*) ALIAS(ObjectStatus);
+short NativeCardsGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeCardsGetInt16B(void*) ALIAS(ObjectZero16);
+short NativeCardsGetInt16C(void*) ALIAS(ObjectZero16);
+long long NativeCardsGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeCardsGetInt64B(void*) ALIAS(ObjectUpdated);
+long long NativeCardsGetInt64C(void*) ALIAS(ObjectDeleted);
+int NativeDayModelsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+short NativeDayModelsGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeDayModelsGetInt16B(void*) ALIAS(ObjectZero16);
+long long NativeDayModelsGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeDayModelsGetInt64B(void*) ALIAS(ObjectUpdated);
+int NativePersonsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePersonsGetInt32(void*) ALIAS(ObjectStatus);
+short NativePersonsGetInt16A(void*) ALIAS(ObjectZero16);
+short NativePersonsGetInt16B(void*) ALIAS(ObjectZero16);
+short NativePersonsGetInt16C(void*) ALIAS(ObjectZero16);
+long long NativePersonsGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativePersonsGetInt64B(void*) ALIAS(ObjectUpdated);
+long long NativePersonsGetInt64C(void*) ALIAS(ObjectDeleted);
+int NativeSpecialDaysLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+short NativeSpecialDaysGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeSpecialDaysGetInt16B(void*) ALIAS(ObjectZero16);
+long long NativeSpecialDaysGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeSpecialDaysGetInt64B(void*) ALIAS(ObjectUpdated);
+int NativeTimeModelsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativeTimeModelsGetInt32A(void*) ALIAS(ObjectNumber);
+short NativeTimeModelsGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeTimeModelsGetInt16B(void*) ALIAS(ObjectZero16);
+long long NativeTimeModelsGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeTimeModelsGetInt64B(void*) ALIAS(ObjectUpdated);
+
+// the type of the special date: the first number of its SDATE text "type;day;month;year"
+int NativeSpecialDaysGetInt32(void* p) {
+  GUARD;
+  Text sdate = field(native<Object>(p)->fields, u"SDATE");
+  int type = 0;
+  for (size_t i = 0; i < sdate.size() && sdate[i] >= u'0' && sdate[i] <= u'9'; ++i) type = type * 10 + (sdate[i] - u'0');
+  return type;
+}
+
+// --- persons and visitors: custom fields are fields of the working copy
+int NativeHumansGetCustomField(void* p, const char16_t* name, int* value) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  Text found = field(o->fields, text(name));
+  char16_t* copy = static_cast<char16_t*>(allocate((found.size() + 1) * sizeof(char16_t)));
+  std::copy(found.begin(), found.end(), copy);
+  *value = int(reinterpret_cast<intptr_t>(copy));
+  return kOk;
+}
+
+int NativeHumansSetCustomField(void*, const char16_t*, const char16_t*) ALIAS(NativeBasicsSetField);
+
+// the stand-in keeps a person's PIN in PERSCODE
+int NativePersonsClearPin(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  o->fields.erase(u"PERSCODE");
+  if (Record* r = record(o)) r->fields.erase(u"PERSCODE");
+  return kOk;
+}
+
+int NativePersonsRemoveAllCards(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  if (!record(o)) return fail(o->session, kInvalidId);
+  for (auto& card : g_tables[kCards].records)
+    if (field(card.second.fields, u"PERSID") == o->id) card.second.fields.erase(u"PERSID");
+  return kOk;
+}
+
+// no picture is stored here, so there is none to drop
+int NativePersonsDeletePicture(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  return record(o) ? kOk : fail(o->session, kInvalidId);
+}
+
+// --- time models keep their day-model ids in DAYMODELS, a comma list
+std::vector<Text> dayModels(Object* o) {
+  Text list = field(o->fields, u"DAYMODELS");
+  return list.empty() ? std::vector<Text>() : split(list, u",");
+}
+
+void setDayModels(Object* o, const std::vector<Text>& ids) {
+  Text list;
+  for (const Text& id : ids) list += (list.empty() ? u"" : u",") + id;
+  if (list.empty()) o->fields.erase(u"DAYMODELS");
+  else o->fields[u"DAYMODELS"] = list;
+}
+
+int NativeTimeModelsGetInt32B(void* p) {
+  GUARD;
+  return int(dayModels(native<Object>(p)).size());
+}
+
+int NativeTimeModelsAddDayModel(void* p, const char16_t* dmId) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  if (!g_tables[kDayModels].records.count(text(dmId))) return fail(o->session, kInvalidId);
+  std::vector<Text> ids = dayModels(o);
+  ids.push_back(dmId);
+  setDayModels(o, ids);
+  return kOk;
+}
+
+int NativeTimeModelsRemoveLastDayModel(void* p) {
+  GUARD;
+  Object* o = native<Object>(p);
+  if (int code = loggedOff(o)) return code;
+  std::vector<Text> ids = dayModels(o);
+  if (ids.empty()) return fail(o->session, kInvalidParameter);
+  ids.pop_back();
+  setDayModels(o, ids);
+  return kOk;
+}
+
 // --- queries: one table; columns "*" or a list; where clauses COLUMN = 'text' joined by AND;
 // order by one column, ascending
 void* NativeQueryConstruct(void* p, void* base) { GUARD; return build(p, base, new QueryState()); }

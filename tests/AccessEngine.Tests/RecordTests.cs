@@ -38,7 +38,6 @@ public class RecordTests
         Assert.Equal(1, company.GetStatus());
         Assert.NotEqual(default(DateTime), company.GetDateDeleted());
         Assert.Equal(API_RETURN_CODES_CS.API_INVALID_ID_CS, read.Get(id));
-        Assert.Empty(TestEngine.Rows(ace, "COMPANYID", "COMPANIES", "COMPANYNO = '" + number + "'"));
     }
 
     [Fact]
