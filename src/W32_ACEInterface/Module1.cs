@@ -390,6 +390,35 @@ internal unsafe partial class Module1
 		return api_RETURN_CODES;
 	}
 
+	internal unsafe static Visitors* ace_visitor_create(CW32_ACEInterface* aceIntf)
+	{
+		Visitors* t = (Visitors*)Module1.@new(1912U);
+		*(int*)((IntPtr)t + 1908) = (int)Module1.NativeVisitorsConstruct((_Visitors*)Module1.NewNative(t, 1912U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static API_RETURN_CODES ace_visitor_deletephoto(Visitors* t)
+	{
+		return Module1.VisitorsDeletePicture(t);
+	}
+
+	internal unsafe static API_RETURN_CODES ace_visitor_removeallcards(Visitors* t)
+	{
+		return Module1.VisitorsRemoveAllCards(t);
+	}
+
+	internal unsafe static Commands* ace_command_create(CW32_ACEInterface* aceIntf)
+	{
+		Commands* t = (Commands*)Module1.@new(12U);
+		*(int*)((IntPtr)t + 8) = (int)Module1.NativeCommandsConstruct((_ACECommands*)Module1.NewNative(t, 12U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static API_RETURN_CODES ace_command_startmac(Commands* t, int iMacNo, int iAction)
+	{
+		return Module1.CommandsExecuteAction(t, iMacNo, iAction);
+	}
+
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern API_RETURN_CODES NativePersonsClearPin(_Persons* p0);

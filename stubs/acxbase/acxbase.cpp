@@ -531,6 +531,30 @@ int NativeTimeModelsRemoveLastDayModel(void* p) {
   return kOk;
 }
 
+void* NativeVisitorsConstruct(void* p, void* base) { GUARD; return construct(p, base, kVisitors); }
+
+int NativeVisitorsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativeVisitorsGetInt32(void*) ALIAS(ObjectStatus);
+short NativeVisitorsGetInt16A(void*) ALIAS(ObjectZero16);
+short NativeVisitorsGetInt16B(void*) ALIAS(ObjectZero16);
+short NativeVisitorsGetInt16C(void*) ALIAS(ObjectZero16);
+short NativeVisitorsGetInt16D(void*) ALIAS(ObjectZero16);
+long long NativeVisitorsGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativeVisitorsGetInt64B(void*) ALIAS(ObjectUpdated);
+long long NativeVisitorsGetInt64C(void*) ALIAS(ObjectDeleted);
+int NativeVisitorsDeletePicture(void*) ALIAS(NativePersonsDeletePicture);
+int NativeVisitorsRemoveAllCards(void*) ALIAS(NativePersonsRemoveAllCards);
+
+// --- device commands: checked and accepted; no device is commanded
+void* NativeCommandsConstruct(void* p, void* base) { GUARD; return build(p, base, new Native()); }
+
+int NativeCommandsExecuteAction(void* p, int macNo, int action) {
+  GUARD;
+  Native* n = native<Native>(p);
+  if (int code = loggedOff(n)) return code;
+  return macNo >= 1 && action >= 0 && action <= 3 ? kOk : fail(n->session, kInvalidParameter);
+}
+
 // --- queries: one table; columns "*" or a list; where clauses COLUMN = 'text' joined by AND;
 // order by one column, ascending
 void* NativeQueryConstruct(void* p, void* base) { GUARD; return build(p, base, new QueryState()); }
