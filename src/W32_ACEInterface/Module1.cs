@@ -419,6 +419,68 @@ internal unsafe partial class Module1
 		return Module1.CommandsExecuteAction(t, iMacNo, iAction);
 	}
 
+	// the PegaSys settings: the system's maxima at 4, 8 and 12, its id at 16
+	internal unsafe static PegaSysBase* ace_pegasys_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysBase* t = (PegaSysBase*)Module1.@new(24U);
+		_PegaSys* native = Module1.NativePegaSysConstruct((_PegaSys*)Module1.NewNative(t, 24U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		*(int*)((IntPtr)t + 20) = (int)native;
+		*(int*)((IntPtr)t + 4) = Module1.NativePegaSysGetInt32A(native);
+		*(int*)((IntPtr)t + 8) = Module1.NativePegaSysGetInt32B(native);
+		*(int*)((IntPtr)t + 12) = Module1.NativePegaSysGetInt32C(native);
+		Module1.NativePegaSysGetString(native, (k*)((IntPtr)t + 16));
+		return t;
+	}
+
+	internal unsafe static PegaSysCard* ace_pegasyscard_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysCard* t = (PegaSysCard*)Module1.@new(84U);
+		*(int*)((IntPtr)t + 80) = (int)Module1.NativePegaSysCardConstruct((_PegaSysCard*)Module1.NewNative(t, 84U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static PegaSysCardStatus* ace_pegasyscardstatus_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysCardStatus* t = (PegaSysCardStatus*)Module1.@new(64U);
+		*(int*)((IntPtr)t + 60) = (int)Module1.NativePegaSysCardStatusConstruct((_PegaSysCardStatus*)Module1.NewNative(t, 64U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static PegaSysDoor* ace_pegasysdoor_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysDoor* t = (PegaSysDoor*)Module1.@new(108U);
+		*(int*)((IntPtr)t + 104) = (int)Module1.NativePegaSysDoorsConstruct((_PegaSysDoors*)Module1.NewNative(t, 108U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static PegaSysGroup* ace_pegasysgroup_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysGroup* t = (PegaSysGroup*)Module1.@new(52U);
+		*(int*)((IntPtr)t + 48) = (int)Module1.NativePegaSysGroupsConstruct((_PegaSysGroups*)Module1.NewNative(t, 52U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static PegaSysDoorGroup* ace_pegasysdoorgroup_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysDoorGroup* t = (PegaSysDoorGroup*)Module1.@new(20U);
+		*(int*)((IntPtr)t + 16) = (int)Module1.NativePegaSysDoorGroupsConstruct((_PegaSysDoorGroups*)Module1.NewNative(t, 20U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static PegaSysGroupsPerAuth* ace_pegasysgroupsperauth_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysGroupsPerAuth* t = (PegaSysGroupsPerAuth*)Module1.@new(20U);
+		*(int*)((IntPtr)t + 16) = (int)Module1.NativePegaSysGroupsPerAuthConstruct((_PegaSysGroupsPerAuth*)Module1.NewNative(t, 20U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
+	internal unsafe static PegaSysAuthPerPerson* ace_pegasysauthperperson_create(CW32_ACEInterface* aceIntf)
+	{
+		PegaSysAuthPerPerson* t = (PegaSysAuthPerPerson*)Module1.@new(20U);
+		*(int*)((IntPtr)t + 16) = (int)Module1.NativePegaSysAuthPerPersonConstruct((_PegaSysAuthPerPerson*)Module1.NewNative(t, 20U), (ACEInterfaceBase*)(*(int*)aceIntf));
+		return t;
+	}
+
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern API_RETURN_CODES NativePersonsClearPin(_Persons* p0);

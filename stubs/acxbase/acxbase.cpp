@@ -379,7 +379,7 @@ int NativeBasicsDelete(void* p) {
 
 int ObjectStatus(void* p) { GUARD; return native<Object>(p)->status; }
 int ObjectNumber(void* p) { GUARD; return native<Object>(p)->number; }
-short ObjectZero16(void*) { return 0; }
+short ObjectZero16(void*) { GUARD; return 0; }
 long long ObjectCreated(void* p) { GUARD; return native<Object>(p)->created; }
 long long ObjectUpdated(void* p) { GUARD; return native<Object>(p)->updated; }
 long long ObjectDeleted(void* p) { GUARD; return native<Object>(p)->deleted; }
@@ -449,15 +449,19 @@ int NativeSpecialDaysGetInt32(void* p) {
   return type;
 }
 
+// a copy of the text from the low region, for a string holder's 32-bit slot
+int lowCopy(const Text& s) {
+  char16_t* copy = static_cast<char16_t*>(allocate((s.size() + 1) * sizeof(char16_t)));
+  std::copy(s.begin(), s.end(), copy);
+  return int(reinterpret_cast<intptr_t>(copy));
+}
+
 // --- persons and visitors: custom fields are fields of the working copy
 int NativeHumansGetCustomField(void* p, const char16_t* name, int* value) {
   GUARD;
   Object* o = native<Object>(p);
   if (int code = loggedOff(o)) return code;
-  Text found = field(o->fields, text(name));
-  char16_t* copy = static_cast<char16_t*>(allocate((found.size() + 1) * sizeof(char16_t)));
-  std::copy(found.begin(), found.end(), copy);
-  *value = int(reinterpret_cast<intptr_t>(copy));
+  *value = lowCopy(field(o->fields, text(name)));
   return kOk;
 }
 
@@ -554,6 +558,39 @@ int NativeCommandsExecuteAction(void* p, int macNo, int action) {
   if (int code = loggedOff(n)) return code;
   return macNo >= 1 && action >= 0 && action <= 3 ? kOk : fail(n->session, kInvalidParameter);
 }
+
+// --- PegaSys: the stand-in's one PegaSys system, and its objects' records
+const int kPegaSysMaxLsDoors = 16, kPegaSysMaxDoors = 256, kPegaSysMaxGroups = 64;
+const char16_t kPegaSysSystemId[] = u"PEGASYS1";
+
+void* NativePegaSysConstruct(void* p, void* base) { GUARD; return build(p, base, new Native()); }
+int NativePegaSysGetInt32A(void*) { GUARD; return kPegaSysMaxLsDoors; }
+int NativePegaSysGetInt32B(void*) { GUARD; return kPegaSysMaxDoors; }
+int NativePegaSysGetInt32C(void*) { GUARD; return kPegaSysMaxGroups; }
+
+int* NativePegaSysGetString(void*, int* value) {
+  GUARD;
+  *value = lowCopy(kPegaSysSystemId);
+  return value;
+}
+
+void* NativePegaSysCardConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaCards); }
+void* NativePegaSysCardStatusConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaCardStatus); }
+void* NativePegaSysDoorsConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaDoors); }
+void* NativePegaSysGroupsConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaGroups); }
+void* NativePegaSysDoorGroupsConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaDoorGroups); }
+void* NativePegaSysGroupsPerAuthConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaGroupsPerAuth); }
+void* NativePegaSysAuthPerPersonConstruct(void* p, void* base) { GUARD; return construct(p, base, kSaAuthPerPerson); }
+
+int NativePegaSysCardLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePegaSysCardStatusLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePegaSysDoorsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePegaSysGroupsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePegaSysDoorGroupsLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePegaSysGroupsPerAuthLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+int NativePegaSysAuthPerPersonLoad(void*, const char16_t*) ALIAS(ObjectLoad);
+long long NativePegaSysCardGetInt64A(void*) ALIAS(ObjectCreated);
+long long NativePegaSysCardGetInt64B(void*) ALIAS(ObjectUpdated);
 
 // --- queries: one table; columns "*" or a list; where clauses COLUMN = 'text' joined by AND;
 // order by one column, ascending
