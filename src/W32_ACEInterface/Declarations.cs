@@ -2,6 +2,7 @@ using System;
 
 // Declarations of the engine's native client library (acxbase) that the module uses.
 // The wrappers and the native objects are reached only by pointer and byte offset.
+#pragma warning disable 0649, 8981 // filled through pointers; lower-case names are the module's own
 
 public enum API_RETURN_CODES
 {
