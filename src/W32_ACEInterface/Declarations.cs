@@ -23,8 +23,7 @@ public enum API_RETURN_CODES_CS
 	API_NOT_LOGGED_ON_CS = 1,
 	API_INVALID_ID_CS = 2,
 	API_INVALID_PARAMETER_CS = 3,
-	API_LOGON_FAILED_CS = 4,
-	eAuthorizedTwiceFailed_CS = 5
+	API_LOGON_FAILED_CS = 4
 }
 
 public enum ACEEnumDayT
@@ -177,9 +176,7 @@ internal enum Progress
 
 internal enum __scrt_native_startup_state
 {
-	uninitialized,
-	initializing,
-	initialized
+	uninitialized
 }
 
 internal struct LanguageSupport { }

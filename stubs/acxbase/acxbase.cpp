@@ -1,12 +1,12 @@
 // Stand-in for the access-control engine's native client library (acxbase) and the engine
 // server behind it, which cannot be had here. It keeps the session, its errors, one store of
 // records for the whole process (a table per object type, a record per id, each record a map
-// of field name to text), queries over it, and a low-address allocator for the blocks whose
-// addresses the module keeps in 32-bit slots. It commands no device and signs nobody in for
-// real: any non-empty user name logs on.
+// of field name to text), queries over it, one PegaSys system with fixed settings, and a
+// low-address allocator for the blocks whose addresses the module keeps in 32-bit slots.
+// It commands no device and signs nobody in for real: any non-empty user name logs on.
 //
-// Native objects: the caller allocates kNativeObjectSize (8) bytes and builds them in place
-// with their NativeXConstruct; the interface takes the 4156 bytes the module gives it.
+// Native objects: the caller allocates 8 bytes (Module1.NativeObjectSize) and builds them in
+// place with their NativeXConstruct; the interface takes the 4156 bytes the module gives it.
 #include <sys/mman.h>
 #include <algorithm>
 #include <cstdint>
