@@ -62,6 +62,7 @@ public class ACEDateT{
   }
 
   public String GetString(){
+    this.m_strDisplayStr = this.IsSet() ? String.Format("{0:00}{1:00}{2:0000}", this.m_iDay, this.m_iMonth, this.m_iYear) : String.Empty;
     return(this.m_strDisplayStr);
   }
 }

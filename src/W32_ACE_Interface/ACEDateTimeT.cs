@@ -114,6 +114,7 @@ public class ACEDateTimeT{
   }
 
   public String GetString(){
+    this.m_strDisplayStr = this.IsSet() ? String.Format("{0} {1}", this.m_date.GetString(), this.m_time.GetString()) : String.Empty;
     return(this.m_strDisplayStr);
   }
 }

@@ -62,6 +62,7 @@ public class ACETimeT{
   }
 
   public String GetString(){
+    this.m_strDisplayStr = this.IsSet() ? String.Format("{0:00}:{1:00}:{2:00}", this.m_iHours, this.m_iMinutes, this.m_iSeconds) : String.Empty;
     return(this.m_strDisplayStr);
   }
 }

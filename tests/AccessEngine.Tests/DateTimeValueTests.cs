@@ -38,6 +38,19 @@ public class DateTimeValueTests
     }
 
     [Fact]
+    public void DateAndTimeGiveTheirTexts()
+    {
+        ACEDateT date = new ACEDateT(29, 2, 2028);
+        Assert.Equal("29022028", date.GetString());
+        Assert.Equal("23:05:09", new ACETimeT(23, 5, 9).GetString());
+        Assert.Equal("29022028 23:05:09", new ACEDateTimeT(date, new ACETimeT(23, 5, 9)).GetString());
+        date.Clear();
+        Assert.Equal("", date.GetString());
+        date.Set(1, 12, 2026);
+        Assert.Equal("01122026", date.GetString());
+    }
+
+    [Fact]
     public void DateTimeEqualityComparesEveryPart()
     {
         ACEDateTimeT a = new ACEDateTimeT(1, 2, 2026, 10, 20, 30);
