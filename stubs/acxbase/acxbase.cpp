@@ -15,6 +15,7 @@
 #include <ctime>
 #include <map>
 #include <mutex>
+#include <set>
 #include <string>
 #include <vector>
 
@@ -101,6 +102,7 @@ struct Table {
   const char16_t* idColumn;
   std::map<Text, Record> records;
   int numbers = 0;
+  std::set<Text> written;  // every field name ever written to one of its objects
 };
 
 Table g_tables[] = {
@@ -199,14 +201,18 @@ std::vector<Text> split(const Text& s, const Text& separator) {
   return parts;
 }
 
+// a field of a working copy: an empty text unsets it; the name stays a column of the table
+void put(Table& t, Fields& fields, const Text& name, const Text& value) {
+  t.written.insert(name);
+  if (value.empty()) fields.erase(name);
+  else fields[name] = value;
+}
+
+// the id column first, then every field name ever written, in name order
 std::vector<Text> columnsOf(const Table& t) {
-  std::vector<Text> names;
-  for (auto& r : t.records)
-    for (auto& f : r.second.fields)
-      if (f.first != t.idColumn) names.push_back(f.first);
-  std::sort(names.begin(), names.end());
-  names.erase(std::unique(names.begin(), names.end()), names.end());
-  names.insert(names.begin(), t.idColumn);
+  std::vector<Text> names(1, t.idColumn);
+  for (const Text& name : t.written)
+    if (name != t.idColumn) names.push_back(name);
   return names;
 }
 
@@ -322,13 +328,11 @@ const char16_t* NativeBasicsGetField(void* p, const char16_t* name) {
   return it == o->fields.end() ? u"" : it->second.c_str();
 }
 
-// an empty text unsets the field
 int NativeBasicsSetField(void* p, const char16_t* name, const char16_t* value) {
   GUARD;
   Object* o = native<Object>(p);
   if (int code = loggedOff(o)) return code;
-  if (value && *value) o->fields[text(name)] = value;
-  else o->fields.erase(text(name));
+  put(*o->table, o->fields, text(name), text(value));
   return kOk;
 }
 
@@ -504,8 +508,7 @@ std::vector<Text> dayModels(Object* o) {
 void setDayModels(Object* o, const std::vector<Text>& ids) {
   Text list;
   for (const Text& id : ids) list += (list.empty() ? u"" : u",") + id;
-  if (list.empty()) o->fields.erase(u"DAYMODELS");
-  else o->fields[u"DAYMODELS"] = list;
+  put(*o->table, o->fields, u"DAYMODELS", list);
 }
 
 int NativeTimeModelsGetInt32B(void* p) {

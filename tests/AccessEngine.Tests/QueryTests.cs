@@ -39,6 +39,23 @@ public class QueryTests
     }
 
     [Fact]
+    public void QueryKeepsAColumnThatNoRecordHoldsAnyMore()
+    {
+        AccessEngine ace = TestEngine.LoggedOn();
+        string lastName = TestEngine.Unique("P");
+        string column = TestEngine.Unique("CF");
+        ACEPersons person = new ACEPersons(ace);
+        person.LASTNAME = lastName;
+        Assert.Equal(API_RETURN_CODES_CS.API_SUCCESS_CS, person.SetCustomFieldValue(column, "blue"));
+        Assert.Equal(API_RETURN_CODES_CS.API_SUCCESS_CS, person.Add());
+        Assert.Equal(API_RETURN_CODES_CS.API_SUCCESS_CS, person.SetCustomFieldValue(column, ""));
+        Assert.Equal(API_RETURN_CODES_CS.API_SUCCESS_CS, person.Update());
+
+        Assert.Empty(TestEngine.Rows(ace, "PERSID", "PERSONS", column + " = 'blue'"));
+        Assert.Null(Assert.Single(TestEngine.Rows(ace, "LASTNAME, " + column, "PERSONS", "LASTNAME = '" + lastName + "'"))[1]);
+    }
+
+    [Fact]
     public void QueryRefusesWhatItCannotRun()
     {
         AccessEngine ace = TestEngine.LoggedOn();
