@@ -1,8 +1,9 @@
 // Stand-in for the access-control engine's native client library (acxbase) and the engine
 // server behind it, which cannot be had here. It keeps the session, its errors, one store of
 // records for the whole process (a table per object type, a record per id, each record a map
-// of field name to text), queries over it, one PegaSys system with fixed settings, and a
-// low-address allocator for the blocks whose addresses the module keeps in 32-bit slots.
+// of field name to text), queries over it, one PegaSys system with fixed settings and the
+// status of its cards, and a low-address allocator for the blocks whose addresses the module
+// keeps in 32-bit slots.
 // It commands no device and signs nobody in for real: any non-empty user name logs on.
 //
 // Native objects: the caller allocates 8 bytes (Module1.NativeObjectSize) and builds them in
@@ -208,6 +209,30 @@ void put(Table& t, Fields& fields, const Text& name, const Text& value) {
   else fields[name] = value;
 }
 
+// the engine keeps a PegaSys card's status under the card's id, written with the card and gone
+// with it: LASTMODIFIED the local time of that write, LASTVALIDUNTIL the card's VALIDUNTIL;
+// LASTCODED stays unset, as no coding device is here
+void keepCardStatus(Object* o) {
+  if (o->table != &g_tables[kSaCards]) return;
+  Table& t = g_tables[kSaCardStatus];
+  Record* card = record(o);
+  if (!card) {
+    t.records.erase(o->id);
+    return;
+  }
+  std::time_t now = card->updated ? card->updated : card->created;
+  std::tm local = {};
+  localtime_r(&now, &local);
+  char modified[20];
+  std::strftime(modified, sizeof modified, "%Y-%m-%d %H:%M:%S", &local);
+  Record& r = t.records[o->id];
+  r.created = card->created;
+  r.updated = card->updated;
+  put(t, r.fields, t.idColumn, o->id);
+  put(t, r.fields, u"LASTMODIFIED", Text(modified, modified + std::strlen(modified)));
+  put(t, r.fields, u"LASTVALIDUNTIL", field(card->fields, u"VALIDUNTIL"));
+}
+
 // the id column first, then every field name ever written, in name order
 std::vector<Text> columnsOf(const Table& t) {
   std::vector<Text> names(1, t.idColumn);
@@ -354,6 +379,7 @@ int NativeBasicsCreate(void* p) {
   r.created = std::time(nullptr);
   r.number = ++o->table->numbers;
   take(o, id, r);
+  keepCardStatus(o);
   return kOk;
 }
 
@@ -366,6 +392,7 @@ int NativeBasicsUpdate(void* p) {
   o->fields[o->table->idColumn] = o->id;
   r->fields = o->fields;
   o->updated = r->updated = std::time(nullptr);
+  keepCardStatus(o);
   return kOk;
 }
 
@@ -375,6 +402,7 @@ int NativeBasicsDelete(void* p) {
   if (int code = loggedOff(o)) return code;
   if (!record(o)) return fail(o->session, kInvalidId);
   o->table->records.erase(o->id);
+  keepCardStatus(o);
   o->id.clear();
   o->status = 1;
   o->deleted = std::time(nullptr);

@@ -108,15 +108,28 @@ public class PegaSysTests
     }
 
     [Fact]
-    public void CardStatusIsKeptByNoHostCall()
+    public void CardStatusIsKeptWithTheCard()
     {
         AccessEngine ace = TestEngine.LoggedOn();
+        ACEPegaSysCard card = new ACEPegaSysCard(ace);
+        card.PERSID = "00PERS01";
+        card.CARDNO = TestEngine.Unique("NO");
+        card.DURATION = 30;
+        card.VALIDUNTIL = new DateTime(2027, 6, 30, 18, 0, 0);
+        Assert.Equal(Ok, card.Add());
         ACEPegaSysCardStatus status = new ACEPegaSysCardStatus(ace);
-        status.SACARDSTATUSID = TestEngine.Unique("ST");
-        Assert.Equal(Ok, status.Add());
-        Assert.Equal(Ok, status.Update());
-        Assert.Equal(Ok, status.Delete());
-        Assert.Equal(API_RETURN_CODES_CS.API_INVALID_ID_CS, new ACEPegaSysCardStatus(ace).Get(status.GetSaCardStatusId()));
+        Assert.Equal(Ok, status.Get(card.GetSaCardId()));
+        Assert.Equal(card.GetSaCardId(), status.GetSaCardStatusId());
+        Assert.Equal(new DateTime(2027, 6, 30, 18, 0, 0), status.LASTVALIDUNTIL);
+        Assert.NotEqual(default(DateTime), status.LASTMODIFIED);
+        Assert.Equal(default(DateTime), status.LASTCODED);
+
+        card.VALIDUNTIL = new DateTime(2027, 12, 31, 18, 0, 0);
+        Assert.Equal(Ok, card.Update());
+        Assert.Equal(Ok, status.Get(card.GetSaCardId()));
+        Assert.Equal(new DateTime(2027, 12, 31, 18, 0, 0), status.LASTVALIDUNTIL);
+        Assert.Equal(Ok, card.Delete());
+        Assert.Equal(API_RETURN_CODES_CS.API_INVALID_ID_CS, status.Get(card.GetSaCardId()));
         status.Dispose();
     }
 }
