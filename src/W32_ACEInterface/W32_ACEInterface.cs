@@ -682,8 +682,9 @@ internal unsafe partial class Module1
 	{
 		if (aString != null)
 		{
-			IntPtr intPtr = Marshal.StringToHGlobalUni(aString);
-			*(int*)t = (int)intPtr.ToPointer();
+			char* copy = Module1.ACEAllocString(aString.Length + 1);
+			aString.AsSpan().CopyTo(new Span<char>(copy, aString.Length));
+			*(int*)t = (int)copy;
 		}
 		else
 		{
@@ -697,7 +698,7 @@ internal unsafe partial class Module1
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
 		{
-			Marshal.FreeHGlobal((IntPtr)(void*)num);
+			Module1.ACEDeleteString((char*)num);
 		}
 	}
 
@@ -1959,7 +1960,7 @@ internal unsafe partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static string GetHandleString(bg* t)
 	{
-		IntPtr value = new IntPtr((void*)(*(int*)t));
+		IntPtr value = *(IntPtr*)(*(int*)t);
 		GCHandle gchandle = GCHandle.FromIntPtr(value);
 		return (string)gchandle.Target;
 	}
@@ -1968,7 +1969,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static bg* SetHandleString(bg* handle, string t)
 	{
-		IntPtr value = new IntPtr((void*)(*(int*)handle));
+		IntPtr value = *(IntPtr*)(*(int*)handle);
 		GCHandle gchandle = GCHandle.FromIntPtr(value);
 		gchandle.Target = t;
 		return handle;
@@ -1978,9 +1979,10 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void FreeHandle(bg* t)
 	{
-		IntPtr value = new IntPtr((void*)(*(int*)t));
+		IntPtr value = *(IntPtr*)(*(int*)t);
 		GCHandle gchandle = GCHandle.FromIntPtr(value);
 		gchandle.Free();
+		Module1.delete((void*)(*(int*)t), 8U);
 		*(int*)t = 0;
 	}
 
@@ -1988,8 +1990,9 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static bg* AllocateHandle(bg* t)
 	{
-		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(int*)t = (int)value.ToPointer();
+		IntPtr* value = (IntPtr*)Module1.@new(8U);
+		*value = (IntPtr)GCHandle.Alloc(null);
+		*(int*)t = (int)value;
 		return t;
 	}
 
