@@ -18,7 +18,7 @@ public unsafe partial class ACECards
 
     private void Refresh()
     {
-        Module1.sx(m_pUnmanagedCards, true);
+        Module1.CardsRefresh(m_pUnmanagedCards, true);
     }
 
     public override API_RETURN_CODES_CS Get(string objectId)
@@ -88,7 +88,7 @@ public unsafe partial class ACESpecialDays
 
     private void Refresh()
     {
-        Module1.abi(m_pUnmanagedSpecialDays);
+        Module1.SpecialDaysRefresh(m_pUnmanagedSpecialDays);
     }
 
     public override API_RETURN_CODES_CS Get(string objectId)
@@ -148,7 +148,7 @@ public unsafe partial class ACEDayModelsAC
 
     private void Refresh()
     {
-        Module1.ui(m_pUnmanagedDayModelsAC);
+        Module1.DayModelsRefresh(m_pUnmanagedDayModelsAC);
     }
 
     public override API_RETURN_CODES_CS Get(string objectId)
@@ -208,7 +208,7 @@ public unsafe partial class ACETimeModels
 
     private void Refresh()
     {
-        Module1.aec(m_pUnmanagedTimeModels);
+        Module1.TimeModelsRefresh(m_pUnmanagedTimeModels);
     }
 
     public override API_RETURN_CODES_CS Get(string objectId)
@@ -277,7 +277,7 @@ public unsafe partial class ACEPersons
 
     private void Refresh()
     {
-        Module1.yh(m_pUnmanagedPersons);
+        Module1.PersonsRefresh(m_pUnmanagedPersons);
     }
 
     public override API_RETURN_CODES_CS Get(string objectId)

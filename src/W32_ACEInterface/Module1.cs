@@ -6,64 +6,58 @@ using b;
 internal unsafe partial class Module1
 {
 	// start-up state of the module
-	internal static bool mc;
+	internal static bool nativeInitialized;
 
-	internal static bool mj;
+	internal static bool nativeStartupInitialized;
 
-	internal static bool ma;
+	internal static bool processInitialized;
 
-	internal static int md;
+	internal static int appDomainCount;
 
-	internal static bool mg;
+	internal static bool nativeRuntimeStarted;
 
-	internal unsafe static delegate*<void>* mt;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
-	internal unsafe static delegate*<void>* mx;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
-	internal static uint mu;
+	internal static uint __exit_list_size;
 
 	internal static uint __scrt_native_dllmain_reason;
 
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool agz()
+	internal static bool IsProcessUninitialized()
 	{
-		return !Module1.ma;
+		return !Module1.processInitialized;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool aha()
+	internal static void SetProcessInitialized()
 	{
-		return !Module1.ma;
+		Module1.processInitialized = true;
 	}
 
-	internal static void ahd()
-	{
-		Module1.ma = true;
-	}
-
-	internal static void ahr(LanguageSupport* t)
+	internal static void InitializeAppDomain(LanguageSupport* t)
 	{
 		Module1.InitializeDefaultAppDomain(t);
 	}
 
-	internal static void ahu()
+	internal static void SetProcessUninitialized()
 	{
-		Module1.ma = false;
+		Module1.processInitialized = false;
 	}
 
-	internal static void aih(object value)
+	internal static void SetLockHandle(object value)
 	{
 		Module1.lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal unsafe static void* aii()
+	internal unsafe static void* GetLockHandleAddress()
 	{
 		return Module1.lockHandle;
 	}
 
-	internal static void aij()
+	internal static void FreeLockHandle()
 	{
 		if (Module1.lockHandle != null)
 		{
@@ -97,62 +91,62 @@ internal unsafe partial class Module1
 		*t = (int)copy;
 	}
 
-	internal static void ns(k* t, int other)
+	internal static void AssignString(k* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void ns(int t, int other)
+	internal static void AssignString(int t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void nc(j* t, int other)
+	internal static void AssignString(j* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void ne(i* t, int other)
+	internal static void AssignString(i* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void mz(h* t, int other)
+	internal static void AssignString(h* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void nn(g* t, int other)
+	internal static void AssignString(g* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void om(q* t, int other)
+	internal static void AssignString(q* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void op(p* t, int other)
+	internal static void AssignString(p* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void ny(o* t, int other)
+	internal static void AssignString(o* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void nw(EntranceInfoT* t)
+	internal static void ClearEntranceInfo(EntranceInfoT* t)
 	{
 		*(int*)t = 0;
 	}
 
-	internal unsafe static char* up(MarshalFixedLengthStrings* t)
+	internal unsafe static char* MarshalFixedLengthStringsGetBuffer(MarshalFixedLengthStrings* t)
 	{
 		return (char*)(*(int*)t);
 	}
 
-	internal static void uw(MarshalStrings* t)
+	internal static void MarshalStringsFree(MarshalStrings* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -163,7 +157,7 @@ internal unsafe partial class Module1
 	}
 
 	// refresh helpers: copy the native object's numeric getters into the wrapper
-	internal static void se(Authorizations* t)
+	internal static void AuthorizationsRefresh(Authorizations* t)
 	{
 		_Authorizations* native = (_Authorizations*)(*(int*)((IntPtr)t + 72));
 		*(int*)((IntPtr)t + 32) = Module1.NativeAuthorizationsGetInt32(native);
@@ -174,7 +168,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 56) = Module1.NativeAuthorizationsGetInt64B(native);
 	}
 
-	internal static void sx(Cards* t, [MarshalAs(UnmanagedType.U1)] bool all)
+	internal static void CardsRefresh(Cards* t, [MarshalAs(UnmanagedType.U1)] bool all)
 	{
 		_Cards* native = (_Cards*)(*(int*)((IntPtr)t + 124));
 		*(int*)((IntPtr)t + 84) = Module1.NativeCardsGetInt32(native);
@@ -186,7 +180,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 112) = Module1.NativeCardsGetInt64C(native);
 	}
 
-	internal static void ui(DayModelsAC* t)
+	internal static void DayModelsRefresh(DayModelsAC* t)
 	{
 		_DayModelsAC* native = (_DayModelsAC*)(*(int*)((IntPtr)t + 3192));
 		*(short*)((IntPtr)t + 3160) = Module1.NativeDayModelsGetInt16A(native);
@@ -195,7 +189,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 3176) = Module1.NativeDayModelsGetInt64B(native);
 	}
 
-	internal static void vl(PegaSysCard* t)
+	internal static void PegaSysCardRefresh(PegaSysCard* t)
 	{
 		_PegaSysCard* native = (_PegaSysCard*)(*(int*)((IntPtr)t + 80));
 		*(long*)((IntPtr)t + 56) = Module1.NativePegaSysCardGetInt64A(native);
@@ -203,31 +197,31 @@ internal unsafe partial class Module1
 	}
 
 	// the natives of these PegaSys objects have no numeric getter
-	internal static void vs(PegaSysCardStatus* t)
+	internal static void PegaSysCardStatusRefresh(PegaSysCardStatus* t)
 	{
 	}
 
-	internal static void wb(PegaSysDoor* t)
+	internal static void PegaSysDoorRefresh(PegaSysDoor* t)
 	{
 	}
 
-	internal static void wk(PegaSysGroup* t)
+	internal static void PegaSysGroupRefresh(PegaSysGroup* t)
 	{
 	}
 
-	internal static void ws(PegaSysDoorGroup* t)
+	internal static void PegaSysDoorGroupRefresh(PegaSysDoorGroup* t)
 	{
 	}
 
-	internal static void xa(PegaSysGroupsPerAuth* t)
+	internal static void PegaSysGroupsPerAuthRefresh(PegaSysGroupsPerAuth* t)
 	{
 	}
 
-	internal static void xi(PegaSysAuthPerPerson* t)
+	internal static void PegaSysAuthPerPersonRefresh(PegaSysAuthPerPerson* t)
 	{
 	}
 
-	internal static void yh(Persons* t)
+	internal static void PersonsRefresh(Persons* t)
 	{
 		_Persons* native = (_Persons*)(*(int*)((IntPtr)t + 1864));
 		*(int*)((IntPtr)t + 1816) = Module1.NativePersonsGetInt32(native);
@@ -239,7 +233,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 1848) = Module1.NativePersonsGetInt64C(native);
 	}
 
-	internal static void aay(Companies* t)
+	internal static void CompaniesRefresh(Companies* t)
 	{
 		_Companies* native = (_Companies*)(*(int*)((IntPtr)t + 120));
 		*(int*)((IntPtr)t + 72) = Module1.NativeCompaniesGetInt32(native);
@@ -251,7 +245,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 104) = Module1.NativeCompaniesGetInt64C(native);
 	}
 
-	internal static void abi(SpecialDays* t)
+	internal static void SpecialDaysRefresh(SpecialDays* t)
 	{
 		_SpecialDays* native = (_SpecialDays*)(*(int*)((IntPtr)t + 2672));
 		*(int*)((IntPtr)t + 2640) = Module1.NativeSpecialDaysGetInt32(native);
@@ -261,7 +255,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 2656) = Module1.NativeSpecialDaysGetInt64B(native);
 	}
 
-	internal static void aec(TimeModels* t)
+	internal static void TimeModelsRefresh(TimeModels* t)
 	{
 		_TimeModels* native = (_TimeModels*)(*(int*)((IntPtr)t + 584));
 		*(int*)((IntPtr)t + 544) = Module1.NativeTimeModelsGetInt32A(native);
@@ -272,7 +266,7 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 568) = Module1.NativeTimeModelsGetInt64B(native);
 	}
 
-	internal static void aen(Visitors* t)
+	internal static void VisitorsRefresh(Visitors* t)
 	{
 		_Visitors* native = (_Visitors*)(*(int*)((IntPtr)t + 1908));
 		*(short*)((IntPtr)t + 1860) = Module1.NativeVisitorsGetInt16A(native);
@@ -283,11 +277,6 @@ internal unsafe partial class Module1
 		*(short*)((IntPtr)t + 1888) = Module1.NativeVisitorsGetInt16C(native);
 		*(short*)((IntPtr)t + 1890) = Module1.NativeVisitorsGetInt16D(native);
 		*(long*)((IntPtr)t + 1896) = Module1.NativeVisitorsGetInt64C(native);
-	}
-
-	internal static void aem(Visitors* t)
-	{
-		Module1.aen(t);
 	}
 
 	// the stand-in's native objects are handles of this size, built in place by their NativeXConstruct
@@ -375,7 +364,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsClearPin((_Persons*)(*(int*)((IntPtr)t + 1864)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -385,7 +374,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsRemoveLastDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aec(t);
+			Module1.TimeModelsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}

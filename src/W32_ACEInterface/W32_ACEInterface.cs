@@ -106,7 +106,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static EntranceInfoT* InitializeEntranceInfo(EntranceInfoT* t)
 	{
-		Module1.nw(t);
+		Module1.ClearEntranceInfo(t);
 		return t;
 	}
 
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
 
 	internal unsafe static void MarshalFixedLengthStringsFree(MarshalFixedLengthStrings* t)
 	{
-		Module1.uw((MarshalStrings*)t);
+		Module1.MarshalStringsFree((MarshalStrings*)t);
 	}
 
 	internal static void ReleaseString(r* t)
@@ -406,7 +406,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsLoad((_Authorizations*)(*(int*)((IntPtr)t + 72)), authorizationId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.se(t);
+			Module1.AuthorizationsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -421,7 +421,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsGetEntranceInfo((_Authorizations*)(*(int*)((IntPtr)t + 72)), entranceInfo, size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.se(t);
+			Module1.AuthorizationsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -431,7 +431,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsAddEntrance((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId, direction);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.se(t);
+			Module1.AuthorizationsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -441,7 +441,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsRemoveEntrance((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId, direction);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.se(t);
+			Module1.AuthorizationsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsRemoveGroup((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.se(t);
+			Module1.AuthorizationsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -466,7 +466,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsGetEntranceInfoSize((_Authorizations*)(*(int*)((IntPtr)t + 72)), size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.se(t);
+			Module1.AuthorizationsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -485,7 +485,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeCardsLoad((_Cards*)(*(int*)((IntPtr)t + 124)), cardId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.sx(t, false);
+			Module1.CardsRefresh(t, false);
 		}
 		return api_RETURN_CODES;
 	}
@@ -619,7 +619,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeDayModelsLoad((_DayModelsAC*)(*(int*)((IntPtr)t + 3192)), daymodelId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.ui(t);
+			Module1.DayModelsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -652,7 +652,7 @@ internal unsafe partial class Module1
 		{
 			while (num < (uint)(*(int*)((IntPtr)t + 4)))
 			{
-				char* stringBuffer = Module1.up(t);
+				char* stringBuffer = Module1.MarshalFixedLengthStringsGetBuffer(t);
 				if (*(int*)((IntPtr)t + 8) * (int)num * 2 + (nint)stringBuffer == 0)
 				{
 					break;
@@ -660,7 +660,7 @@ internal unsafe partial class Module1
 				nint num2;
 				if (num < (uint)(*(int*)((IntPtr)t + 4)))
 				{
-					char* stringBuffer2 = Module1.up(t);
+					char* stringBuffer2 = Module1.MarshalFixedLengthStringsGetBuffer(t);
 					num2 = *(int*)((IntPtr)t + 8) * (int)num * 2 + (nint)stringBuffer2;
 				}
 				else
@@ -727,7 +727,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysCardLoad((_PegaSysCard*)(*(int*)((IntPtr)t + 80)), SACardId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.vl(t);
+			Module1.PegaSysCardRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -737,7 +737,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysCardStatusLoad((_PegaSysCardStatus*)(*(int*)((IntPtr)t + 60)), Id);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.vs(t);
+			Module1.PegaSysCardStatusRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -747,7 +747,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysDoorsLoad((_PegaSysDoors*)(*(int*)((IntPtr)t + 104)), Id);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.wb(t);
+			Module1.PegaSysDoorRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -757,7 +757,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysGroupsLoad((_PegaSysGroups*)(*(int*)((IntPtr)t + 48)), SAGroupId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.wk(t);
+			Module1.PegaSysGroupRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -767,7 +767,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysDoorGroupsLoad((_PegaSysDoorGroups*)(*(int*)((IntPtr)t + 16)), Id);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.ws(t);
+			Module1.PegaSysDoorGroupRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -777,7 +777,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysGroupsPerAuthLoad((_PegaSysGroupsPerAuth*)(*(int*)((IntPtr)t + 16)), SAGroupPerAuthId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.xa(t);
+			Module1.PegaSysGroupsPerAuthRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -787,18 +787,18 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysAuthPerPersonLoad((_PegaSysAuthPerPerson*)(*(int*)((IntPtr)t + 16)), SAAuthPerPersonId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.xi(t);
+			Module1.PegaSysAuthPerPersonRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysAuthPerPersonSetAuthorizations(PegaSysAuthPerPerson* t, char** authIds, int size)
 	{
-		Module1.ns(*(int*)((IntPtr)t + 16) + 16, *(int*)((IntPtr)t + 12));
+		Module1.AssignString(*(int*)((IntPtr)t + 16) + 16, *(int*)((IntPtr)t + 12));
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysAuthPerPersonSetAuthorizations((_PegaSysAuthPerPerson*)(*(int*)((IntPtr)t + 16)), authIds, size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.xi(t);
+			Module1.PegaSysAuthPerPersonRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -843,7 +843,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsLoad((_Persons*)(*(int*)((IntPtr)t + 1864)), personId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -883,7 +883,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsSetAuthorizations((_Persons*)(*(int*)((IntPtr)t + 1864)), authIds, size, validFrom, validTill);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -893,7 +893,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsRemoveAuthorization((_Persons*)(*(int*)((IntPtr)t + 1864)), authId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -903,7 +903,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsSetPicture((_Persons*)(*(int*)((IntPtr)t + 1864)), picture, size, imageType);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -913,7 +913,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsGetPictureSize((_Persons*)(*(int*)((IntPtr)t + 1864)), size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -923,7 +923,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsGetPicture((_Persons*)(*(int*)((IntPtr)t + 1864)), picture, size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -933,7 +933,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsDeletePicture((_Persons*)(*(int*)((IntPtr)t + 1864)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -943,7 +943,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsClearTimeModel((_Persons*)(*(int*)((IntPtr)t + 1864)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -953,7 +953,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsSetTimeModel((_Persons*)(*(int*)((IntPtr)t + 1864)), TmId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -963,7 +963,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsAddCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -973,7 +973,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsAddCard((_Persons*)(*(int*)((IntPtr)t + 1864)), codedata, cardUsageTypeID, cardNo);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -983,7 +983,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsRemoveCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -993,7 +993,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsRemoveAllCards((_Persons*)(*(int*)((IntPtr)t + 1864)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1003,7 +1003,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsBlockCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId, reason);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.yh(t);
+			Module1.PersonsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1127,7 +1127,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeCompaniesLoad((_Companies*)(*(int*)((IntPtr)t + 120)), companyId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aay(t);
+			Module1.CompaniesRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1146,7 +1146,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeSpecialDaysLoad((_SpecialDays*)(*(int*)((IntPtr)t + 2672)), specialDayId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.abi(t);
+			Module1.SpecialDaysRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1178,23 +1178,23 @@ internal unsafe partial class Module1
 
 	internal unsafe static Companies* CompaniesAssign(Companies* t, Companies* other)
 	{
-		Module1.om((q*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.nc((j*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.nc((j*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.ne((i*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
-		Module1.nc((j*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
-		Module1.op((p*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
-		Module1.op((p*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
-		Module1.op((p*)((IntPtr)t + 32), *(int*)((IntPtr)other + 32));
-		Module1.ne((i*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
-		Module1.ne((i*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
-		Module1.op((p*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
-		Module1.nc((j*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
-		Module1.ny((o*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
-		Module1.ne((i*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
-		Module1.op((p*)((IntPtr)t + 60), *(int*)((IntPtr)other + 60));
-		Module1.ne((i*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
-		Module1.ns((k*)((IntPtr)t + 68), *(int*)((IntPtr)other + 68));
+		Module1.AssignString((q*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((j*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((j*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((i*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((j*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
+		Module1.AssignString((p*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
+		Module1.AssignString((p*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
+		Module1.AssignString((p*)((IntPtr)t + 32), *(int*)((IntPtr)other + 32));
+		Module1.AssignString((i*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
+		Module1.AssignString((i*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
+		Module1.AssignString((p*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
+		Module1.AssignString((j*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
+		Module1.AssignString((o*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
+		Module1.AssignString((i*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
+		Module1.AssignString((p*)((IntPtr)t + 60), *(int*)((IntPtr)other + 60));
+		Module1.AssignString((i*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
+		Module1.AssignString((k*)((IntPtr)t + 68), *(int*)((IntPtr)other + 68));
 		*(int*)((IntPtr)t + 72) = *(int*)((IntPtr)other + 72);
 		*(short*)((IntPtr)t + 76) = *(short*)((IntPtr)other + 76);
 		*(short*)((IntPtr)t + 78) = *(short*)((IntPtr)other + 78);
@@ -1202,29 +1202,29 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 88) = *(long*)((IntPtr)other + 88);
 		*(long*)((IntPtr)t + 96) = *(long*)((IntPtr)other + 96);
 		*(long*)((IntPtr)t + 104) = *(long*)((IntPtr)other + 104);
-		Module1.ne((i*)((IntPtr)t + 112), *(int*)((IntPtr)other + 112));
-		Module1.ns((k*)((IntPtr)t + 116), *(int*)((IntPtr)other + 116));
+		Module1.AssignString((i*)((IntPtr)t + 112), *(int*)((IntPtr)other + 112));
+		Module1.AssignString((k*)((IntPtr)t + 116), *(int*)((IntPtr)other + 116));
 		*(int*)((IntPtr)t + 120) = *(int*)((IntPtr)other + 120);
 		return t;
 	}
 
 	internal unsafe static Authorizations* AuthorizationsAssign(Authorizations* t, Authorizations* other)
 	{
-		Module1.mz((h*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.ns((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.ns((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
-		Module1.ns((k*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
-		Module1.nc((j*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
-		Module1.ns((k*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
+		Module1.AssignString((h*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((k*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
+		Module1.AssignString((j*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
+		Module1.AssignString((k*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
 		*(int*)((IntPtr)t + 32) = *(int*)((IntPtr)other + 32);
-		Module1.nn((g*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
+		Module1.AssignString((g*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
 		*(short*)((IntPtr)t + 40) = *(short*)((IntPtr)other + 40);
 		*(short*)((IntPtr)t + 42) = *(short*)((IntPtr)other + 42);
 		*(short*)((IntPtr)t + 44) = *(short*)((IntPtr)other + 44);
 		*(long*)((IntPtr)t + 48) = *(long*)((IntPtr)other + 48);
 		*(long*)((IntPtr)t + 56) = *(long*)((IntPtr)other + 56);
-		Module1.ne((i*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
+		Module1.AssignString((i*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
 		*(int*)((IntPtr)t + 68) = *(int*)((IntPtr)other + 68);
 		*(int*)((IntPtr)t + 72) = *(int*)((IntPtr)other + 72);
 		return t;
@@ -1235,7 +1235,7 @@ internal unsafe partial class Module1
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)other + 4);
 		*(int*)((IntPtr)t + 8) = *(int*)((IntPtr)other + 8);
 		*(int*)((IntPtr)t + 12) = *(int*)((IntPtr)other + 12);
-		Module1.ns((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
 		*(int*)((IntPtr)t + 20) = *(int*)((IntPtr)other + 20);
 		return t;
 	}
@@ -1252,20 +1252,20 @@ internal unsafe partial class Module1
 
 	internal unsafe static PegaSysCard* PegaSysCardAssign(PegaSysCard* t, PegaSysCard* other)
 	{
-		Module1.ns((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.ns((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.ns((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
 		*(int*)((IntPtr)t + 20) = *(int*)((IntPtr)other + 20);
 		*(int*)((IntPtr)t + 24) = *(int*)((IntPtr)other + 24);
 		*(long*)((IntPtr)t + 32) = *(long*)((IntPtr)other + 32);
 		*(long*)((IntPtr)t + 40) = *(long*)((IntPtr)other + 40);
-		Module1.ns((k*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
-		Module1.ny((o*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
+		Module1.AssignString((k*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
+		Module1.AssignString((o*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
 		*(long*)((IntPtr)t + 56) = *(long*)((IntPtr)other + 56);
 		*(long*)((IntPtr)t + 64) = *(long*)((IntPtr)other + 64);
-		Module1.ne((i*)((IntPtr)t + 72), *(int*)((IntPtr)other + 72));
-		Module1.ns((k*)((IntPtr)t + 76), *(int*)((IntPtr)other + 76));
+		Module1.AssignString((i*)((IntPtr)t + 72), *(int*)((IntPtr)other + 72));
+		Module1.AssignString((k*)((IntPtr)t + 76), *(int*)((IntPtr)other + 76));
 		*(int*)((IntPtr)t + 80) = *(int*)((IntPtr)other + 80);
 		return t;
 	}
@@ -1282,14 +1282,14 @@ internal unsafe partial class Module1
 
 	internal unsafe static PegaSysCardStatus* PegaSysCardStatusAssign(PegaSysCardStatus* t, PegaSysCardStatus* other)
 	{
-		Module1.ns((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
 		*(long*)((IntPtr)t + 16) = *(long*)((IntPtr)other + 16);
 		*(long*)((IntPtr)t + 24) = *(long*)((IntPtr)other + 24);
 		*(long*)((IntPtr)t + 32) = *(long*)((IntPtr)other + 32);
 		*(long*)((IntPtr)t + 40) = *(long*)((IntPtr)other + 40);
 		*(long*)((IntPtr)t + 48) = *(long*)((IntPtr)other + 48);
-		Module1.ne((i*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
+		Module1.AssignString((i*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
 		*(int*)((IntPtr)t + 60) = *(int*)((IntPtr)other + 60);
 		return t;
 	}
@@ -1316,42 +1316,42 @@ internal unsafe partial class Module1
 
 	internal unsafe static PegaSysGroup* PegaSysGroupAssign(PegaSysGroup* t, PegaSysGroup* other)
 	{
-		Module1.ns((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.ne((i*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.ne((i*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((i*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((i*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
 		*(int*)((IntPtr)t + 20) = *(int*)((IntPtr)other + 20);
 		*(long*)((IntPtr)t + 24) = *(long*)((IntPtr)other + 24);
 		*(long*)((IntPtr)t + 32) = *(long*)((IntPtr)other + 32);
-		Module1.ne((i*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
-		Module1.ns((k*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
+		Module1.AssignString((i*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
+		Module1.AssignString((k*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
 		*(int*)((IntPtr)t + 48) = *(int*)((IntPtr)other + 48);
 		return t;
 	}
 
 	internal unsafe static PegaSysDoorGroup* PegaSysDoorGroupAssign(PegaSysDoorGroup* t, PegaSysDoorGroup* other)
 	{
-		Module1.ns((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.ns((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
 		*(int*)((IntPtr)t + 16) = *(int*)((IntPtr)other + 16);
 		return t;
 	}
 
 	internal unsafe static PegaSysGroupsPerAuth* PegaSysGroupsPerAuthAssign(PegaSysGroupsPerAuth* t, PegaSysGroupsPerAuth* other)
 	{
-		Module1.ns((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.ns((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
 		*(int*)((IntPtr)t + 16) = *(int*)((IntPtr)other + 16);
 		return t;
 	}
 
 	internal unsafe static PegaSysAuthPerPerson* PegaSysAuthPerPersonAssign(PegaSysAuthPerPerson* t, PegaSysAuthPerPerson* other)
 	{
-		Module1.ns((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.ns((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.ns((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
 		*(int*)((IntPtr)t + 16) = *(int*)((IntPtr)other + 16);
 		return t;
 	}
@@ -1361,7 +1361,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsLoad((_TimeModels*)(*(int*)((IntPtr)t + 584)), timemodelId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aec(t);
+			Module1.TimeModelsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1371,7 +1371,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsAddDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)), dmId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aec(t);
+			Module1.TimeModelsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1381,7 +1381,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsClearDayModels((_TimeModels*)(*(int*)((IntPtr)t + 584)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aec(t);
+			Module1.TimeModelsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1391,18 +1391,18 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsLoad((_Visitors*)(*(int*)((IntPtr)t + 1908)), visitorId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsSetPersonClass(Visitors* t, char* persclassid)
 	{
-		Module1.aem(t);
+		Module1.VisitorsRefresh(t);
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsSetPersonClass((_Visitors*)(*(int*)((IntPtr)t + 1908)), persclassid);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1442,7 +1442,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsSetAuthorizations((_Visitors*)(*(int*)((IntPtr)t + 1908)), authIds, size, validFrom, validTill);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1452,7 +1452,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsRemoveAuthorization((_Visitors*)(*(int*)((IntPtr)t + 1908)), authId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1462,7 +1462,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsSetPicture((_Visitors*)(*(int*)((IntPtr)t + 1908)), picture, size, imageType);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1472,7 +1472,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsGetPictureSize((_Visitors*)(*(int*)((IntPtr)t + 1908)), size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1482,7 +1482,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsGetPicture((_Visitors*)(*(int*)((IntPtr)t + 1908)), picture, size);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1492,7 +1492,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsDeletePicture((_Visitors*)(*(int*)((IntPtr)t + 1908)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1502,7 +1502,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsAddCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1512,7 +1512,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsAddCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), codedata, cardUsageTypeID, cardNo);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1522,7 +1522,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsRemoveCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1532,7 +1532,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsRemoveAllCards((_Visitors*)(*(int*)((IntPtr)t + 1908)));
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1542,7 +1542,7 @@ internal unsafe partial class Module1
 		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsBlockCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId, reason);
 		if (api_RETURN_CODES == 0)
 		{
-			Module1.aen(t);
+			Module1.VisitorsRefresh(t);
 		}
 		return api_RETURN_CODES;
 	}
@@ -1785,13 +1785,13 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsInitializationNeeded()
 	{
-		return (agz() && !Module1.mc) || (Module1.aha() && !Module1.mj && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+		return (IsProcessUninitialized() && !Module1.nativeInitialized) || (Module1.IsProcessUninitialized() && !Module1.nativeStartupInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsProcessInitialized()
 	{
-		return Module1.ma;
+		return Module1.processInitialized;
 	}
 
 	internal unsafe static void ResetDomainInitialized()
@@ -1833,7 +1833,7 @@ internal unsafe partial class Module1
 	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
 	{
 		Module1.SetHandleString((bg*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.ahd();
+		Module1.SetProcessInitialized();
 	}
 
 	[SecurityCritical]
@@ -1854,14 +1854,14 @@ internal unsafe partial class Module1
 	internal unsafe static int NativeExitCallback(void* cookie)
 	{
 		Module1._exit_callback();
-		Module1.mc = false;
-		if (Module1.mg)
+		Module1.nativeInitialized = false;
+		if (Module1.nativeRuntimeStarted)
 		{
 			Module1._cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			Module1.mg = false;
+			Module1.nativeRuntimeStarted = false;
 		}
-		Module1.mj = false;
+		Module1.nativeStartupInitialized = false;
 		return 0;
 	}
 
@@ -1872,11 +1872,11 @@ internal unsafe partial class Module1
 	{
 		if (Module1.domainInitialized != 0 && Interlocked.Exchange(ref Module1.domainUninitialized, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref Module1.md) == 0;
+			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExitCallbacks();
 			if (flag)
 			{
-				Module1.ahu();
+				Module1.SetProcessUninitialized();
 			}
 		}
 	}
@@ -1888,11 +1888,11 @@ internal unsafe partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.md) == 0;
+			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExitCallbacks();
 			if (flag)
 			{
-				Module1.ahu();
+				Module1.SetProcessUninitialized();
 			}
 		}
 		catch (Exception ex)
@@ -1934,10 +1934,10 @@ internal unsafe partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.md);
+				Interlocked.Increment(ref Module1.appDomainCount);
 				flag = true;
 			}
-			Module1.ahr(t);
+			Module1.InitializeAppDomain(t);
 		}
 		catch (Exception innerException)
 		{
@@ -2030,7 +2030,7 @@ internal unsafe partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		Module1.lockHandle = null;
-		Module1.aih(value);
+		Module1.SetLockHandle(value);
 	}
 
 	[SecurityCritical]
@@ -2038,7 +2038,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsLockInitialized()
 	{
-		return Module1.aii() != null;
+		return Module1.GetLockHandleAddress() != null;
 	}
 
 	[SecurityCritical]
@@ -2060,7 +2060,7 @@ internal unsafe partial class Module1
 		Module1.lockCount--;
 		if (Module1.lockCount == 0)
 		{
-			Module1.aij();
+			Module1.FreeLockHandle();
 		}
 	}
 
@@ -2089,9 +2089,9 @@ internal unsafe partial class Module1
 		if (Module1.AcquireLock() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.mt = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
-			Module1.mx = Module1.mt;
-			Module1.mu = 32U;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size = 32U;
 			result = 1;
 		}
 		return result;

@@ -72,7 +72,7 @@ public class ACEAuthorizations : ACEObject, IDisposable {
   }
 
   unsafe private void Refresh(){
-    Module1.se(this.m_pUnmanagedAuthorizations);
+    Module1.AuthorizationsRefresh(this.m_pUnmanagedAuthorizations);
   }
 
   unsafe public override API_RETURN_CODES_CS Get(String authorizationId){

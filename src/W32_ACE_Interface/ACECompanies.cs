@@ -81,7 +81,7 @@ public class ACECompanies : ACEObject, IDisposable {
   }
 
   unsafe private void Refresh(){
-    Module1.aay(this.m_pUnmanagedCompany);
+    Module1.CompaniesRefresh(this.m_pUnmanagedCompany);
   }
 
   unsafe public override API_RETURN_CODES_CS Get(String companyId){

@@ -17,7 +17,7 @@ using b;
 
         private unsafe void Refresh()
         {
-            Module1.aen(m_pUnmanagedVisitors);
+            Module1.VisitorsRefresh(m_pUnmanagedVisitors);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)

@@ -44,7 +44,7 @@ using System;
 
         private unsafe void Refresh()
         {
-            Module1.vl(m_pUnmanagedPegaSysCard);
+            Module1.PegaSysCardRefresh(m_pUnmanagedPegaSysCard);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)
@@ -147,7 +147,7 @@ using System;
 
         private unsafe void Refresh()
         {
-            Module1.wb(m_pUnmanagedPegaSysDoor);
+            Module1.PegaSysDoorRefresh(m_pUnmanagedPegaSysDoor);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)
@@ -214,7 +214,7 @@ using System;
 
         private unsafe void Refresh()
         {
-            Module1.wk(m_pUnmanagedPegaSysGroup);
+            Module1.PegaSysGroupRefresh(m_pUnmanagedPegaSysGroup);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)
@@ -271,7 +271,7 @@ using System;
 
         private unsafe void Refresh()
         {
-            Module1.ws(m_pUnmanagedPegaSysDoorGroup);
+            Module1.PegaSysDoorGroupRefresh(m_pUnmanagedPegaSysDoorGroup);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)
@@ -321,7 +321,7 @@ using System;
 
         private unsafe void Refresh()
         {
-            Module1.xa(m_pUnmanagedPegaSysGroupsPerAuth);
+            Module1.PegaSysGroupsPerAuthRefresh(m_pUnmanagedPegaSysGroupsPerAuth);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)
@@ -371,7 +371,7 @@ using System;
 
         private unsafe void Refresh()
         {
-            Module1.xi(m_pUnmanagedPegaSysAuthPerPerson);
+            Module1.PegaSysAuthPerPersonRefresh(m_pUnmanagedPegaSysAuthPerPerson);
         }
 
         public unsafe override API_RETURN_CODES_CS Get(string objectId)
