@@ -1,5 +1,5 @@
 using System;
-using b;
+using StringHolders;
 
 // The records of the CSWrapper classes: Get, Add, Update, Delete and their fields, through the native object
 
@@ -373,7 +373,7 @@ public unsafe partial class ACEPersons
 
     public unsafe API_RETURN_CODES_CS GetCustomFieldValue(string customFieldName, out string customFieldValue)
     {
-        r tValue = default(r);
+        CustomFieldString tValue = default(CustomFieldString);
         fixed (char* tName = customFieldName)
         {
             API_RETURN_CODES tReturnCode = Module1.PersonsGetCustomField(m_pUnmanagedPersons, tName, &tValue);

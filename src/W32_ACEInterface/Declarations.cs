@@ -197,24 +197,21 @@ internal class ModuleUninitializer
 	}
 }
 
-namespace a
-{
-	internal struct m { public int value; }
-}
+internal struct LockoutIds { public int value; }
 
 // string holders: the low address of a UTF-16 string
-namespace b
+namespace StringHolders
 {
-	internal struct g { public int value; }
+	internal struct NoteString { public int value; }
 	internal struct h { public int value; }
-	internal struct i { public int value; }
-	internal struct j { public int value; }
-	internal struct k { public int value; }
+	internal struct TextString { public int value; }
+	internal struct NameString { public int value; }
+	internal struct ValueString { public int value; }
 	internal struct n { public int value; }
-	internal struct o { public int value; }
+	internal struct CodeString { public int value; }
 	internal struct p { public int value; }
 	internal struct q { public int value; }
-	internal struct r { public int value; }
+	internal struct CustomFieldString { public int value; }
 	internal struct av { public int value; }
-	internal struct bg { public int value; }
+	internal struct StringHandle { public int value; }
 }

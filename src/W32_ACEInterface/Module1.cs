@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
-using b;
+using StringHolders;
 
 internal unsafe partial class Module1
 {
@@ -91,7 +91,7 @@ internal unsafe partial class Module1
 		*t = (int)copy;
 	}
 
-	internal static void AssignString(k* t, int other)
+	internal static void AssignString(ValueString* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
@@ -101,12 +101,12 @@ internal unsafe partial class Module1
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void AssignString(j* t, int other)
+	internal static void AssignString(NameString* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void AssignString(i* t, int other)
+	internal static void AssignString(TextString* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
@@ -116,7 +116,7 @@ internal unsafe partial class Module1
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void AssignString(g* t, int other)
+	internal static void AssignString(NoteString* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
 		Module1.AssignString((int*)t, other);
 	}
 
-	internal static void AssignString(o* t, int other)
+	internal static void AssignString(CodeString* t, int other)
 	{
 		Module1.AssignString((int*)t, other);
 	}
@@ -312,7 +312,7 @@ internal unsafe partial class Module1
 	}
 
 	// the holder's string, which it then releases
-	internal unsafe static string TakeString(r* t)
+	internal unsafe static string TakeString(CustomFieldString* t)
 	{
 		string text = (*(int*)t != 0) ? new string((char*)(*(int*)t)) : "";
 		Module1.ReleaseString(t);
@@ -417,7 +417,7 @@ internal unsafe partial class Module1
 		*(int*)((IntPtr)t + 4) = Module1.NativePegaSysGetInt32A(native);
 		*(int*)((IntPtr)t + 8) = Module1.NativePegaSysGetInt32B(native);
 		*(int*)((IntPtr)t + 12) = Module1.NativePegaSysGetInt32C(native);
-		Module1.NativePegaSysGetString(native, (k*)((IntPtr)t + 16));
+		Module1.NativePegaSysGetString(native, (ValueString*)((IntPtr)t + 16));
 		return t;
 	}
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Permissions;
 using System.Threading;
-using b;
+using StringHolders;
 
 internal unsafe partial class Module1
 {
@@ -47,7 +47,7 @@ internal unsafe partial class Module1
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
 
-	internal static void ReleaseString(i* t)
+	internal static void ReleaseString(TextString* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
 		return *(short*)((IntPtr)t + 40);
 	}
 
-	internal static void ReleaseString(g* t)
+	internal static void ReleaseString(NoteString* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
 		return *(int*)((IntPtr)t + 32);
 	}
 
-	internal static void ReleaseString(k* t)
+	internal static void ReleaseString(ValueString* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -200,7 +200,7 @@ internal unsafe partial class Module1
 		return *(short*)((IntPtr)t + 3160);
 	}
 
-	internal static void ReleaseString(o* t)
+	internal static void ReleaseString(CodeString* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -229,7 +229,7 @@ internal unsafe partial class Module1
 		Module1.MarshalStringsFree((MarshalStrings*)t);
 	}
 
-	internal static void ReleaseString(r* t)
+	internal static void ReleaseString(CustomFieldString* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
 		return *(int*)((IntPtr)t + 1816);
 	}
 
-	internal static void ReleaseString(j* t)
+	internal static void ReleaseString(NameString* t)
 	{
 		uint num = (uint)(*(int*)t);
 		if (num != 0)
@@ -853,7 +853,7 @@ internal unsafe partial class Module1
 		return Module1.NativePersonsGetLockoutCount((_Persons*)(*(int*)((IntPtr)t + 1864)), numberOfLockouts);
 	}
 
-	internal unsafe static API_RETURN_CODES PersonsGetLockoutIds(Persons* t, a.m* lockoutIds, int* size)
+	internal unsafe static API_RETURN_CODES PersonsGetLockoutIds(Persons* t, LockoutIds* lockoutIds, int* size)
 	{
 		return Module1.NativePersonsGetLockoutIds((_Persons*)(*(int*)((IntPtr)t + 1864)), lockoutIds, size);
 	}
@@ -1008,7 +1008,7 @@ internal unsafe partial class Module1
 		return api_RETURN_CODES;
 	}
 
-	internal unsafe static API_RETURN_CODES PersonsGetCustomField(Persons* t, char* customFieldName, r* customValue)
+	internal unsafe static API_RETURN_CODES PersonsGetCustomField(Persons* t, char* customFieldName, CustomFieldString* customValue)
 	{
 		return Module1.NativeHumansGetCustomField((_Humans*)(*(int*)((IntPtr)t + 1864)), customFieldName, customValue);
 	}
@@ -1179,22 +1179,22 @@ internal unsafe partial class Module1
 	internal unsafe static Companies* CompaniesAssign(Companies* t, Companies* other)
 	{
 		Module1.AssignString((q*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((j*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((j*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.AssignString((i*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
-		Module1.AssignString((j*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
+		Module1.AssignString((NameString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((NameString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((TextString*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((NameString*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
 		Module1.AssignString((p*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
 		Module1.AssignString((p*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
 		Module1.AssignString((p*)((IntPtr)t + 32), *(int*)((IntPtr)other + 32));
-		Module1.AssignString((i*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
-		Module1.AssignString((i*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
+		Module1.AssignString((TextString*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
+		Module1.AssignString((TextString*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
 		Module1.AssignString((p*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
-		Module1.AssignString((j*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
-		Module1.AssignString((o*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
-		Module1.AssignString((i*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
+		Module1.AssignString((NameString*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
+		Module1.AssignString((CodeString*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
+		Module1.AssignString((TextString*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
 		Module1.AssignString((p*)((IntPtr)t + 60), *(int*)((IntPtr)other + 60));
-		Module1.AssignString((i*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
-		Module1.AssignString((k*)((IntPtr)t + 68), *(int*)((IntPtr)other + 68));
+		Module1.AssignString((TextString*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
+		Module1.AssignString((ValueString*)((IntPtr)t + 68), *(int*)((IntPtr)other + 68));
 		*(int*)((IntPtr)t + 72) = *(int*)((IntPtr)other + 72);
 		*(short*)((IntPtr)t + 76) = *(short*)((IntPtr)other + 76);
 		*(short*)((IntPtr)t + 78) = *(short*)((IntPtr)other + 78);
@@ -1202,8 +1202,8 @@ internal unsafe partial class Module1
 		*(long*)((IntPtr)t + 88) = *(long*)((IntPtr)other + 88);
 		*(long*)((IntPtr)t + 96) = *(long*)((IntPtr)other + 96);
 		*(long*)((IntPtr)t + 104) = *(long*)((IntPtr)other + 104);
-		Module1.AssignString((i*)((IntPtr)t + 112), *(int*)((IntPtr)other + 112));
-		Module1.AssignString((k*)((IntPtr)t + 116), *(int*)((IntPtr)other + 116));
+		Module1.AssignString((TextString*)((IntPtr)t + 112), *(int*)((IntPtr)other + 112));
+		Module1.AssignString((ValueString*)((IntPtr)t + 116), *(int*)((IntPtr)other + 116));
 		*(int*)((IntPtr)t + 120) = *(int*)((IntPtr)other + 120);
 		return t;
 	}
@@ -1211,20 +1211,20 @@ internal unsafe partial class Module1
 	internal unsafe static Authorizations* AuthorizationsAssign(Authorizations* t, Authorizations* other)
 	{
 		Module1.AssignString((h*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.AssignString((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
-		Module1.AssignString((k*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
-		Module1.AssignString((j*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
-		Module1.AssignString((k*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((ValueString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((ValueString*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((ValueString*)((IntPtr)t + 20), *(int*)((IntPtr)other + 20));
+		Module1.AssignString((NameString*)((IntPtr)t + 24), *(int*)((IntPtr)other + 24));
+		Module1.AssignString((ValueString*)((IntPtr)t + 28), *(int*)((IntPtr)other + 28));
 		*(int*)((IntPtr)t + 32) = *(int*)((IntPtr)other + 32);
-		Module1.AssignString((g*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
+		Module1.AssignString((NoteString*)((IntPtr)t + 36), *(int*)((IntPtr)other + 36));
 		*(short*)((IntPtr)t + 40) = *(short*)((IntPtr)other + 40);
 		*(short*)((IntPtr)t + 42) = *(short*)((IntPtr)other + 42);
 		*(short*)((IntPtr)t + 44) = *(short*)((IntPtr)other + 44);
 		*(long*)((IntPtr)t + 48) = *(long*)((IntPtr)other + 48);
 		*(long*)((IntPtr)t + 56) = *(long*)((IntPtr)other + 56);
-		Module1.AssignString((i*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
+		Module1.AssignString((TextString*)((IntPtr)t + 64), *(int*)((IntPtr)other + 64));
 		*(int*)((IntPtr)t + 68) = *(int*)((IntPtr)other + 68);
 		*(int*)((IntPtr)t + 72) = *(int*)((IntPtr)other + 72);
 		return t;
@@ -1235,7 +1235,7 @@ internal unsafe partial class Module1
 		*(int*)((IntPtr)t + 4) = *(int*)((IntPtr)other + 4);
 		*(int*)((IntPtr)t + 8) = *(int*)((IntPtr)other + 8);
 		*(int*)((IntPtr)t + 12) = *(int*)((IntPtr)other + 12);
-		Module1.AssignString((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((ValueString*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
 		*(int*)((IntPtr)t + 20) = *(int*)((IntPtr)other + 20);
 		return t;
 	}
@@ -1252,20 +1252,20 @@ internal unsafe partial class Module1
 
 	internal unsafe static PegaSysCard* PegaSysCardAssign(PegaSysCard* t, PegaSysCard* other)
 	{
-		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.AssignString((k*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((ValueString*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((ValueString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((ValueString*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
 		*(int*)((IntPtr)t + 20) = *(int*)((IntPtr)other + 20);
 		*(int*)((IntPtr)t + 24) = *(int*)((IntPtr)other + 24);
 		*(long*)((IntPtr)t + 32) = *(long*)((IntPtr)other + 32);
 		*(long*)((IntPtr)t + 40) = *(long*)((IntPtr)other + 40);
-		Module1.AssignString((k*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
-		Module1.AssignString((o*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
+		Module1.AssignString((ValueString*)((IntPtr)t + 48), *(int*)((IntPtr)other + 48));
+		Module1.AssignString((CodeString*)((IntPtr)t + 52), *(int*)((IntPtr)other + 52));
 		*(long*)((IntPtr)t + 56) = *(long*)((IntPtr)other + 56);
 		*(long*)((IntPtr)t + 64) = *(long*)((IntPtr)other + 64);
-		Module1.AssignString((i*)((IntPtr)t + 72), *(int*)((IntPtr)other + 72));
-		Module1.AssignString((k*)((IntPtr)t + 76), *(int*)((IntPtr)other + 76));
+		Module1.AssignString((TextString*)((IntPtr)t + 72), *(int*)((IntPtr)other + 72));
+		Module1.AssignString((ValueString*)((IntPtr)t + 76), *(int*)((IntPtr)other + 76));
 		*(int*)((IntPtr)t + 80) = *(int*)((IntPtr)other + 80);
 		return t;
 	}
@@ -1282,14 +1282,14 @@ internal unsafe partial class Module1
 
 	internal unsafe static PegaSysCardStatus* PegaSysCardStatusAssign(PegaSysCardStatus* t, PegaSysCardStatus* other)
 	{
-		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((ValueString*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
 		*(long*)((IntPtr)t + 16) = *(long*)((IntPtr)other + 16);
 		*(long*)((IntPtr)t + 24) = *(long*)((IntPtr)other + 24);
 		*(long*)((IntPtr)t + 32) = *(long*)((IntPtr)other + 32);
 		*(long*)((IntPtr)t + 40) = *(long*)((IntPtr)other + 40);
 		*(long*)((IntPtr)t + 48) = *(long*)((IntPtr)other + 48);
-		Module1.AssignString((i*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
+		Module1.AssignString((TextString*)((IntPtr)t + 56), *(int*)((IntPtr)other + 56));
 		*(int*)((IntPtr)t + 60) = *(int*)((IntPtr)other + 60);
 		return t;
 	}
@@ -1316,42 +1316,42 @@ internal unsafe partial class Module1
 
 	internal unsafe static PegaSysGroup* PegaSysGroupAssign(PegaSysGroup* t, PegaSysGroup* other)
 	{
-		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((i*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
-		Module1.AssignString((i*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
+		Module1.AssignString((ValueString*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((TextString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((TextString*)((IntPtr)t + 16), *(int*)((IntPtr)other + 16));
 		*(int*)((IntPtr)t + 20) = *(int*)((IntPtr)other + 20);
 		*(long*)((IntPtr)t + 24) = *(long*)((IntPtr)other + 24);
 		*(long*)((IntPtr)t + 32) = *(long*)((IntPtr)other + 32);
-		Module1.AssignString((i*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
-		Module1.AssignString((k*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
+		Module1.AssignString((TextString*)((IntPtr)t + 40), *(int*)((IntPtr)other + 40));
+		Module1.AssignString((ValueString*)((IntPtr)t + 44), *(int*)((IntPtr)other + 44));
 		*(int*)((IntPtr)t + 48) = *(int*)((IntPtr)other + 48);
 		return t;
 	}
 
 	internal unsafe static PegaSysDoorGroup* PegaSysDoorGroupAssign(PegaSysDoorGroup* t, PegaSysDoorGroup* other)
 	{
-		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((ValueString*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((ValueString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
 		*(int*)((IntPtr)t + 16) = *(int*)((IntPtr)other + 16);
 		return t;
 	}
 
 	internal unsafe static PegaSysGroupsPerAuth* PegaSysGroupsPerAuthAssign(PegaSysGroupsPerAuth* t, PegaSysGroupsPerAuth* other)
 	{
-		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((ValueString*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((ValueString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
 		*(int*)((IntPtr)t + 16) = *(int*)((IntPtr)other + 16);
 		return t;
 	}
 
 	internal unsafe static PegaSysAuthPerPerson* PegaSysAuthPerPersonAssign(PegaSysAuthPerPerson* t, PegaSysAuthPerPerson* other)
 	{
-		Module1.AssignString((k*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
-		Module1.AssignString((k*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
-		Module1.AssignString((k*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
+		Module1.AssignString((ValueString*)((IntPtr)t + 4), *(int*)((IntPtr)other + 4));
+		Module1.AssignString((ValueString*)((IntPtr)t + 8), *(int*)((IntPtr)other + 8));
+		Module1.AssignString((ValueString*)((IntPtr)t + 12), *(int*)((IntPtr)other + 12));
 		*(int*)((IntPtr)t + 16) = *(int*)((IntPtr)other + 16);
 		return t;
 	}
@@ -1407,7 +1407,7 @@ internal unsafe partial class Module1
 		return api_RETURN_CODES;
 	}
 
-	internal unsafe static API_RETURN_CODES VisitorsGetLockoutIds(Visitors* t, a.m* lockoutIds, int* size)
+	internal unsafe static API_RETURN_CODES VisitorsGetLockoutIds(Visitors* t, LockoutIds* lockoutIds, int* size)
 	{
 		return Module1.NativeVisitorsGetLockoutIds((_Visitors*)(*(int*)((IntPtr)t + 1908)), lockoutIds, size);
 	}
@@ -1547,7 +1547,7 @@ internal unsafe partial class Module1
 		return api_RETURN_CODES;
 	}
 
-	internal unsafe static API_RETURN_CODES VisitorsGetCustomField(Visitors* t, char* customFieldName, r* stringValue)
+	internal unsafe static API_RETURN_CODES VisitorsGetCustomField(Visitors* t, char* customFieldName, CustomFieldString* stringValue)
 	{
 		return Module1.NativeHumansGetCustomField((_Humans*)(*(int*)((IntPtr)t + 1908)), customFieldName, stringValue);
 	}
@@ -1832,7 +1832,7 @@ internal unsafe partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
 	{
-		Module1.SetHandleString((bg*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		Module1.SetHandleString((StringHandle*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.SetProcessInitialized();
 	}
 
@@ -1840,7 +1840,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void RegisterUnloadEvents(LanguageSupport* t)
 	{
-		Module1.SetHandleString((bg*)t, "The C++ module failed to load during registration for the unload events.\n");
+		Module1.SetHandleString((StringHandle*)t, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterModuleUninitializer(Module1.DomainUnload);
 	}
 
@@ -1908,14 +1908,14 @@ internal unsafe partial class Module1
 	[SecurityCritical]
 	internal unsafe static LanguageSupport* LanguageSupportConstruct(LanguageSupport* t)
 	{
-		Module1.AllocateHandle((bg*)t);
+		Module1.AllocateHandle((StringHandle*)t);
 		return t;
 	}
 
 	[SecurityCritical]
 	internal unsafe static void LanguageSupportDestroy(LanguageSupport* t)
 	{
-		Module1.FreeHandle((bg*)t);
+		Module1.FreeHandle((StringHandle*)t);
 	}
 
 	[SecurityCritical]
@@ -1927,7 +1927,7 @@ internal unsafe partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			Module1.SetHandleString((bg*)t, "The C++ module failed to load.\n");
+			Module1.SetHandleString((StringHandle*)t, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -1945,7 +1945,7 @@ internal unsafe partial class Module1
 			{
 				Module1.Cleanup(t, innerException);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetHandleString((bg*)t), innerException);
+			Module1.ThrowModuleLoadException(Module1.GetHandleString((StringHandle*)t), innerException);
 		}
 		catch
 		{
@@ -1953,12 +1953,12 @@ internal unsafe partial class Module1
 			{
 				Module1.Cleanup(t, null);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetHandleString((bg*)t), null);
+			Module1.ThrowModuleLoadException(Module1.GetHandleString((StringHandle*)t), null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetHandleString(bg* t)
+	internal unsafe static string GetHandleString(StringHandle* t)
 	{
 		IntPtr value = *(IntPtr*)(*(int*)t);
 		GCHandle gchandle = GCHandle.FromIntPtr(value);
@@ -1967,7 +1967,7 @@ internal unsafe partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static bg* SetHandleString(bg* handle, string t)
+	internal unsafe static StringHandle* SetHandleString(StringHandle* handle, string t)
 	{
 		IntPtr value = *(IntPtr*)(*(int*)handle);
 		GCHandle gchandle = GCHandle.FromIntPtr(value);
@@ -1977,7 +1977,7 @@ internal unsafe partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeHandle(bg* t)
+	internal unsafe static void FreeHandle(StringHandle* t)
 	{
 		IntPtr value = *(IntPtr*)(*(int*)t);
 		GCHandle gchandle = GCHandle.FromIntPtr(value);
@@ -1988,7 +1988,7 @@ internal unsafe partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static bg* AllocateHandle(bg* t)
+	internal unsafe static StringHandle* AllocateHandle(StringHandle* t)
 	{
 		IntPtr* value = (IntPtr*)Module1.@new(8U);
 		*value = (IntPtr)GCHandle.Alloc(null);
@@ -2224,7 +2224,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeAuthorizationsGetText(_Authorizations* p0, i* p1);
+	internal unsafe static extern TextString* NativeAuthorizationsGetText(_Authorizations* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2248,11 +2248,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeAuthorizationsGetStringA(_Authorizations* p0, k* p1);
+	internal unsafe static extern ValueString* NativeAuthorizationsGetStringA(_Authorizations* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern g* NativeAuthorizationsGetNote(_Authorizations* p0, g* p1);
+	internal unsafe static extern NoteString* NativeAuthorizationsGetNote(_Authorizations* p0, NoteString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2260,7 +2260,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeAuthorizationsGetStringB(_Authorizations* p0, k* p1);
+	internal unsafe static extern ValueString* NativeAuthorizationsGetStringB(_Authorizations* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2280,7 +2280,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeCardsGetText(_Cards* p0, i* p1);
+	internal unsafe static extern TextString* NativeCardsGetText(_Cards* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2312,7 +2312,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeCardsGetString(_Cards* p0, k* p1);
+	internal unsafe static extern ValueString* NativeCardsGetString(_Cards* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2420,7 +2420,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeDayModelsGetText(_DayModelsAC* p0, i* p1);
+	internal unsafe static extern TextString* NativeDayModelsGetText(_DayModelsAC* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2440,11 +2440,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeDayModelsGetStringA(_DayModelsAC* p0, k* p1);
+	internal unsafe static extern ValueString* NativeDayModelsGetStringA(_DayModelsAC* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeDayModelsGetStringB(_DayModelsAC* p0, k* p1);
+	internal unsafe static extern ValueString* NativeDayModelsGetStringB(_DayModelsAC* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2488,7 +2488,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePegaSysGroupsGetString(_PegaSysGroups* p0, k* p1);
+	internal unsafe static extern ValueString* NativePegaSysGroupsGetString(_PegaSysGroups* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2500,7 +2500,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePegaSysDoorsGetString(_PegaSysDoors* p0, k* p1);
+	internal unsafe static extern ValueString* NativePegaSysDoorsGetString(_PegaSysDoors* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2512,7 +2512,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePegaSysCardStatusGetString(_PegaSysCardStatus* p0, k* p1);
+	internal unsafe static extern ValueString* NativePegaSysCardStatusGetString(_PegaSysCardStatus* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2524,7 +2524,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativePegaSysCardGetText(_PegaSysCard* p0, i* p1);
+	internal unsafe static extern TextString* NativePegaSysCardGetText(_PegaSysCard* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2536,11 +2536,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePegaSysCardGetString(_PegaSysCard* p0, k* p1);
+	internal unsafe static extern ValueString* NativePegaSysCardGetString(_PegaSysCard* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern o* NativePegaSysCardGetCode(_PegaSysCard* p0, o* p1);
+	internal unsafe static extern CodeString* NativePegaSysCardGetCode(_PegaSysCard* p0, CodeString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2572,7 +2572,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePegaSysGetString(_PegaSys* p0, k* p1);
+	internal unsafe static extern ValueString* NativePegaSysGetString(_PegaSys* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2616,7 +2616,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern API_RETURN_CODES NativeHumansGetCustomField(_Humans* p0, char* p1, r* p2);
+	internal unsafe static extern API_RETURN_CODES NativeHumansGetCustomField(_Humans* p0, char* p1, CustomFieldString* p2);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2696,7 +2696,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern API_RETURN_CODES NativePersonsGetLockoutIds(_Persons* p0, a.m* p1, int* p2);
+	internal unsafe static extern API_RETURN_CODES NativePersonsGetLockoutIds(_Persons* p0, LockoutIds* p1, int* p2);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2704,7 +2704,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativePersonsGetText(_Persons* p0, i* p1);
+	internal unsafe static extern TextString* NativePersonsGetText(_Persons* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2736,11 +2736,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePersonsGetStringA(_Persons* p0, k* p1);
+	internal unsafe static extern ValueString* NativePersonsGetStringA(_Persons* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativePersonsGetStringB(_Persons* p0, k* p1);
+	internal unsafe static extern ValueString* NativePersonsGetStringB(_Persons* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2793,7 +2793,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeCompaniesGetText(_Companies* p0, i* p1);
+	internal unsafe static extern TextString* NativeCompaniesGetText(_Companies* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2825,11 +2825,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeCompaniesGetStringA(_Companies* p0, k* p1);
+	internal unsafe static extern ValueString* NativeCompaniesGetStringA(_Companies* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeCompaniesGetStringB(_Companies* p0, k* p1);
+	internal unsafe static extern ValueString* NativeCompaniesGetStringB(_Companies* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2841,7 +2841,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeSpecialDaysGetText(_SpecialDays* p0, i* p1);
+	internal unsafe static extern TextString* NativeSpecialDaysGetText(_SpecialDays* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2861,11 +2861,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeSpecialDaysGetStringA(_SpecialDays* p0, k* p1);
+	internal unsafe static extern ValueString* NativeSpecialDaysGetStringA(_SpecialDays* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeSpecialDaysGetStringB(_SpecialDays* p0, k* p1);
+	internal unsafe static extern ValueString* NativeSpecialDaysGetStringB(_SpecialDays* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2873,15 +2873,15 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern j* NativeSpecialDaysGetNameA(_SpecialDays* p0, j* p1);
+	internal unsafe static extern NameString* NativeSpecialDaysGetNameA(_SpecialDays* p0, NameString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern g* NativeSpecialDaysGetNote(_SpecialDays* p0, g* p1);
+	internal unsafe static extern NoteString* NativeSpecialDaysGetNote(_SpecialDays* p0, NoteString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern j* NativeSpecialDaysGetNameB(_SpecialDays* p0, j* p1);
+	internal unsafe static extern NameString* NativeSpecialDaysGetNameB(_SpecialDays* p0, NameString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2909,7 +2909,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeTimeModelsGetText(_TimeModels* p0, i* p1);
+	internal unsafe static extern TextString* NativeTimeModelsGetText(_TimeModels* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2929,7 +2929,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern g* NativeTimeModelsGetNote(_TimeModels* p0, g* p1);
+	internal unsafe static extern NoteString* NativeTimeModelsGetNote(_TimeModels* p0, NoteString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -2937,11 +2937,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeTimeModelsGetStringA(_TimeModels* p0, k* p1);
+	internal unsafe static extern ValueString* NativeTimeModelsGetStringA(_TimeModels* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeTimeModelsGetStringB(_TimeModels* p0, k* p1);
+	internal unsafe static extern ValueString* NativeTimeModelsGetStringB(_TimeModels* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -3025,7 +3025,7 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern API_RETURN_CODES NativeVisitorsGetLockoutIds(_Visitors* p0, a.m* p1, int* p2);
+	internal unsafe static extern API_RETURN_CODES NativeVisitorsGetLockoutIds(_Visitors* p0, LockoutIds* p1, int* p2);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -3053,15 +3053,15 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeVisitorsGetStringA(_Visitors* p0, k* p1);
+	internal unsafe static extern ValueString* NativeVisitorsGetStringA(_Visitors* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeVisitorsGetStringB(_Visitors* p0, k* p1);
+	internal unsafe static extern ValueString* NativeVisitorsGetStringB(_Visitors* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern i* NativeVisitorsGetText(_Visitors* p0, i* p1);
+	internal unsafe static extern TextString* NativeVisitorsGetText(_Visitors* p0, TextString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -3073,11 +3073,11 @@ internal unsafe partial class Module1
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeVisitorsGetStringC(_Visitors* p0, k* p1);
+	internal unsafe static extern ValueString* NativeVisitorsGetStringC(_Visitors* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern k* NativeVisitorsGetStringD(_Visitors* p0, k* p1);
+	internal unsafe static extern ValueString* NativeVisitorsGetStringD(_Visitors* p0, ValueString* p1);
 
 	[DllImport("acxbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]

@@ -1,5 +1,5 @@
 using System;
-using b;
+using StringHolders;
 
     // The visitor's record: Get, Add, Update, Delete and its fields, through the native object
     public partial class ACEVisitors
@@ -118,7 +118,7 @@ using b;
 
         public unsafe API_RETURN_CODES GetCustomFieldValue(string customFieldName, out string customFieldValue)
         {
-            r value = default(r);
+            CustomFieldString value = default(CustomFieldString);
             fixed (char* name = customFieldName)
             {
                 API_RETURN_CODES resultCode = Module1.VisitorsGetCustomField(m_pUnmanagedVisitors, name, &value);

@@ -16,7 +16,7 @@ using System;
         {
             if (m_pUnmanagedPegaSys != null)
             {
-                Module1.ReleaseString((b.k*)((byte*)m_pUnmanagedPegaSys + 16));
+                Module1.ReleaseString((StringHolders.ValueString*)((byte*)m_pUnmanagedPegaSys + 16));
             }
             Module1.ReleaseWrapper(m_pUnmanagedPegaSys, 20);
             m_pUnmanagedPegaSys = null;
