@@ -148,10 +148,10 @@ internal unsafe partial class Module1
 
 	internal static void MarshalStringsFree(MarshalStrings* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.FreeMemory((void*)num);
+			Module1.FreeMemory((void*)address);
 		}
 		*(int*)t = 0;
 	}
@@ -361,22 +361,22 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES Persons_ClearPin(Persons* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsClearPin((_Persons*)(*(int*)((IntPtr)t + 1864)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsClearPin((_Persons*)(*(int*)((IntPtr)t + 1864)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES TimeModels_RemoveLastDayModel(TimeModels* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsRemoveLastDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeTimeModelsRemoveLastDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.TimeModelsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static Visitors* ace_visitor_create(CW32_ACEInterface* aceIntf)

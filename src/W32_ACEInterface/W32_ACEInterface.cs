@@ -49,10 +49,10 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(TextString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -83,10 +83,10 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(NoteString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -97,10 +97,10 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(ValueString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -202,10 +202,10 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(CodeString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -231,10 +231,10 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(CustomFieldString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -275,10 +275,10 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(NameString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -384,16 +384,16 @@ internal unsafe partial class Module1
 
 	internal unsafe static char* ACEAllocString(int nElements)
 	{
-		int num;
+		int size;
 		if ((uint)nElements <= 2147483647U)
 		{
-			num = nElements << 1;
+			size = nElements << 1;
 		}
 		else
 		{
-			num = -1;
+			size = -1;
 		}
-		return (char*)Module1.AllocateMemory((uint)num);
+		return (char*)Module1.AllocateMemory((uint)size);
 	}
 
 	internal unsafe static void ACEDeleteString(char* pString)
@@ -403,12 +403,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES AuthorizationsLoad(Authorizations* t, char* authorizationId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsLoad((_Authorizations*)(*(int*)((IntPtr)t + 72)), authorizationId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeAuthorizationsLoad((_Authorizations*)(*(int*)((IntPtr)t + 72)), authorizationId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.AuthorizationsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES GetEntranceInfo(CW32_ACEInterface* aceIntf, EntranceInfoT* entranceInfo, int* size)
@@ -418,42 +418,42 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES AuthorizationsGetEntranceInfo(Authorizations* t, EntranceInfoT* entranceInfo, int* size)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsGetEntranceInfo((_Authorizations*)(*(int*)((IntPtr)t + 72)), entranceInfo, size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeAuthorizationsGetEntranceInfo((_Authorizations*)(*(int*)((IntPtr)t + 72)), entranceInfo, size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.AuthorizationsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES AuthorizationsAddEntrance(Authorizations* t, char* groupId, AuthorizationDirectionT direction)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsAddEntrance((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId, direction);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeAuthorizationsAddEntrance((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId, direction);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.AuthorizationsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES AuthorizationsRemoveEntrance(Authorizations* t, char* groupId, AuthorizationDirectionT direction)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsRemoveEntrance((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId, direction);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeAuthorizationsRemoveEntrance((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId, direction);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.AuthorizationsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES AuthorizationsRemoveGroup(Authorizations* t, char* groupId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsRemoveGroup((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeAuthorizationsRemoveGroup((_Authorizations*)(*(int*)((IntPtr)t + 72)), groupId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.AuthorizationsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES GetEntranceInfoSize(CW32_ACEInterface* aceIntf, int* size)
@@ -463,39 +463,39 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES AuthorizationsGetEntranceInfoSize(Authorizations* t, int* size)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeAuthorizationsGetEntranceInfoSize((_Authorizations*)(*(int*)((IntPtr)t + 72)), size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeAuthorizationsGetEntranceInfoSize((_Authorizations*)(*(int*)((IntPtr)t + 72)), size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.AuthorizationsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal static void ReleaseString(h* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
 	internal unsafe static API_RETURN_CODES CardsLoad(Cards* t, char* cardId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeCardsLoad((_Cards*)(*(int*)((IntPtr)t + 124)), cardId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeCardsLoad((_Cards*)(*(int*)((IntPtr)t + 124)), cardId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.CardsRefresh(t, false);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal static void ReleaseString(n* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -616,12 +616,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES DayModelsLoad(DayModelsAC* t, char* daymodelId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeDayModelsLoad((_DayModelsAC*)(*(int*)((IntPtr)t + 3192)), daymodelId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeDayModelsLoad((_DayModelsAC*)(*(int*)((IntPtr)t + 3192)), daymodelId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.DayModelsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal static void ClearDate(DateC* t)
@@ -633,10 +633,10 @@ internal unsafe partial class Module1
 
 	internal static void MarshalDateFree(MarshalDate* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.FreeMemory((void*)num);
+			Module1.FreeMemory((void*)address);
 		}
 	}
 
@@ -647,30 +647,30 @@ internal unsafe partial class Module1
 
 	internal unsafe static void MarshalFixedLengthStringsCopyTo(MarshalFixedLengthStrings* t, string[] pStrings)
 	{
-		uint num = 0U;
+		uint index = 0U;
 		if (0U < (uint)pStrings.Length)
 		{
-			while (num < (uint)(*(int*)((IntPtr)t + 4)))
+			while (index < (uint)(*(int*)((IntPtr)t + 4)))
 			{
 				char* stringBuffer = Module1.MarshalFixedLengthStringsGetBuffer(t);
-				if (*(int*)((IntPtr)t + 8) * (int)num * 2 + (nint)stringBuffer == 0)
+				if (*(int*)((IntPtr)t + 8) * (int)index * 2 + (nint)stringBuffer == 0)
 				{
 					break;
 				}
-				nint num2;
-				if (num < (uint)(*(int*)((IntPtr)t + 4)))
+				nint address;
+				if (index < (uint)(*(int*)((IntPtr)t + 4)))
 				{
 					char* stringBuffer2 = Module1.MarshalFixedLengthStringsGetBuffer(t);
-					num2 = *(int*)((IntPtr)t + 8) * (int)num * 2 + (nint)stringBuffer2;
+					address = *(int*)((IntPtr)t + 8) * (int)index * 2 + (nint)stringBuffer2;
 				}
 				else
 				{
-					num2 = 0;
+					address = 0;
 				}
-				string text = new string((char*)num2);
-				pStrings[(int)num] = text;
-				num += 1U;
-				if (num >= (uint)pStrings.Length)
+				string text = new string((char*)address);
+				pStrings[(int)index] = text;
+				index += 1U;
+				if (index >= (uint)pStrings.Length)
 				{
 					break;
 				}
@@ -695,10 +695,10 @@ internal unsafe partial class Module1
 
 	internal static void MarshalStringFree(MarshalString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -724,83 +724,83 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES PegaSysCardLoad(PegaSysCard* t, char* SACardId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysCardLoad((_PegaSysCard*)(*(int*)((IntPtr)t + 80)), SACardId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysCardLoad((_PegaSysCard*)(*(int*)((IntPtr)t + 80)), SACardId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysCardRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysCardStatusLoad(PegaSysCardStatus* t, char* Id)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysCardStatusLoad((_PegaSysCardStatus*)(*(int*)((IntPtr)t + 60)), Id);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysCardStatusLoad((_PegaSysCardStatus*)(*(int*)((IntPtr)t + 60)), Id);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysCardStatusRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysDoorLoad(PegaSysDoor* t, char* Id)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysDoorsLoad((_PegaSysDoors*)(*(int*)((IntPtr)t + 104)), Id);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysDoorsLoad((_PegaSysDoors*)(*(int*)((IntPtr)t + 104)), Id);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysDoorRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysGroupLoad(PegaSysGroup* t, char* SAGroupId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysGroupsLoad((_PegaSysGroups*)(*(int*)((IntPtr)t + 48)), SAGroupId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysGroupsLoad((_PegaSysGroups*)(*(int*)((IntPtr)t + 48)), SAGroupId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysGroupRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysDoorGroupLoad(PegaSysDoorGroup* t, char* Id)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysDoorGroupsLoad((_PegaSysDoorGroups*)(*(int*)((IntPtr)t + 16)), Id);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysDoorGroupsLoad((_PegaSysDoorGroups*)(*(int*)((IntPtr)t + 16)), Id);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysDoorGroupRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysGroupsPerAuthLoad(PegaSysGroupsPerAuth* t, char* SAGroupPerAuthId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysGroupsPerAuthLoad((_PegaSysGroupsPerAuth*)(*(int*)((IntPtr)t + 16)), SAGroupPerAuthId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysGroupsPerAuthLoad((_PegaSysGroupsPerAuth*)(*(int*)((IntPtr)t + 16)), SAGroupPerAuthId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysGroupsPerAuthRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysAuthPerPersonLoad(PegaSysAuthPerPerson* t, char* SAAuthPerPersonId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysAuthPerPersonLoad((_PegaSysAuthPerPerson*)(*(int*)((IntPtr)t + 16)), SAAuthPerPersonId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysAuthPerPersonLoad((_PegaSysAuthPerPerson*)(*(int*)((IntPtr)t + 16)), SAAuthPerPersonId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysAuthPerPersonRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysAuthPerPersonSetAuthorizations(PegaSysAuthPerPerson* t, char** authIds, int size)
 	{
 		Module1.AssignString(*(int*)((IntPtr)t + 16) + 16, *(int*)((IntPtr)t + 12));
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePegaSysAuthPerPersonSetAuthorizations((_PegaSysAuthPerPerson*)(*(int*)((IntPtr)t + 16)), authIds, size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePegaSysAuthPerPersonSetAuthorizations((_PegaSysAuthPerPerson*)(*(int*)((IntPtr)t + 16)), authIds, size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PegaSysAuthPerPersonRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PegaSysAuthPerPersonUpdate(PegaSysAuthPerPerson* t)
@@ -840,12 +840,12 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES PersonsLoad(Persons* t, char* personId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsLoad((_Persons*)(*(int*)((IntPtr)t + 1864)), personId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsLoad((_Persons*)(*(int*)((IntPtr)t + 1864)), personId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsGetLockoutCount(Persons* t, int* numberOfLockouts)
@@ -880,132 +880,132 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES PersonsSetAuthorizations(Persons* t, char** authIds, int size, DateC* validFrom, DateC* validTill)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsSetAuthorizations((_Persons*)(*(int*)((IntPtr)t + 1864)), authIds, size, validFrom, validTill);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsSetAuthorizations((_Persons*)(*(int*)((IntPtr)t + 1864)), authIds, size, validFrom, validTill);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsRemoveAuthorization(Persons* t, char* authId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsRemoveAuthorization((_Persons*)(*(int*)((IntPtr)t + 1864)), authId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsRemoveAuthorization((_Persons*)(*(int*)((IntPtr)t + 1864)), authId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsSetPicture(Persons* t, byte* picture, int size, char* imageType)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsSetPicture((_Persons*)(*(int*)((IntPtr)t + 1864)), picture, size, imageType);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsSetPicture((_Persons*)(*(int*)((IntPtr)t + 1864)), picture, size, imageType);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsGetPictureSize(Persons* t, int* size)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsGetPictureSize((_Persons*)(*(int*)((IntPtr)t + 1864)), size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsGetPictureSize((_Persons*)(*(int*)((IntPtr)t + 1864)), size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsGetPicture(Persons* t, byte* picture, int* size)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsGetPicture((_Persons*)(*(int*)((IntPtr)t + 1864)), picture, size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsGetPicture((_Persons*)(*(int*)((IntPtr)t + 1864)), picture, size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsDeletePicture(Persons* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsDeletePicture((_Persons*)(*(int*)((IntPtr)t + 1864)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsDeletePicture((_Persons*)(*(int*)((IntPtr)t + 1864)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsClearTimeModel(Persons* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsClearTimeModel((_Persons*)(*(int*)((IntPtr)t + 1864)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsClearTimeModel((_Persons*)(*(int*)((IntPtr)t + 1864)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsSetTimeModel(Persons* t, char* TmId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsSetTimeModel((_Persons*)(*(int*)((IntPtr)t + 1864)), TmId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsSetTimeModel((_Persons*)(*(int*)((IntPtr)t + 1864)), TmId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsAddCard(Persons* t, char* cardId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsAddCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsAddCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsAddCard(Persons* t, char* codedata, char* cardUsageTypeID, char* cardNo)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsAddCard((_Persons*)(*(int*)((IntPtr)t + 1864)), codedata, cardUsageTypeID, cardNo);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsAddCard((_Persons*)(*(int*)((IntPtr)t + 1864)), codedata, cardUsageTypeID, cardNo);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsRemoveCard(Persons* t, char* cardId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsRemoveCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsRemoveCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsRemoveAllCards(Persons* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsRemoveAllCards((_Persons*)(*(int*)((IntPtr)t + 1864)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsRemoveAllCards((_Persons*)(*(int*)((IntPtr)t + 1864)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsBlockCard(Persons* t, char* cardId, char* reason)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativePersonsBlockCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId, reason);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativePersonsBlockCard((_Persons*)(*(int*)((IntPtr)t + 1864)), cardId, reason);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.PersonsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES PersonsGetCustomField(Persons* t, char* customFieldName, CustomFieldString* customValue)
@@ -1060,19 +1060,19 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseString(av* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
 	internal static void ReleaseString(p* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
@@ -1124,31 +1124,31 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES CompaniesLoad(Companies* t, char* companyId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeCompaniesLoad((_Companies*)(*(int*)((IntPtr)t + 120)), companyId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeCompaniesLoad((_Companies*)(*(int*)((IntPtr)t + 120)), companyId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.CompaniesRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal static void ReleaseString(q* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			Module1.ACEDeleteString((char*)num);
+			Module1.ACEDeleteString((char*)address);
 		}
 	}
 
 	internal unsafe static API_RETURN_CODES SpecialDaysLoad(SpecialDays* t, char* specialDayId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeSpecialDaysLoad((_SpecialDays*)(*(int*)((IntPtr)t + 2672)), specialDayId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeSpecialDaysLoad((_SpecialDays*)(*(int*)((IntPtr)t + 2672)), specialDayId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.SpecialDaysRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES BasicsCreate(Basics* t)
@@ -1358,53 +1358,53 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES TimeModelsLoad(TimeModels* t, char* timemodelId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsLoad((_TimeModels*)(*(int*)((IntPtr)t + 584)), timemodelId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeTimeModelsLoad((_TimeModels*)(*(int*)((IntPtr)t + 584)), timemodelId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.TimeModelsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES TimeModelsAddDayModel(TimeModels* t, char* dmId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsAddDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)), dmId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeTimeModelsAddDayModel((_TimeModels*)(*(int*)((IntPtr)t + 584)), dmId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.TimeModelsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES TimeModelsClearDayModels(TimeModels* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeTimeModelsClearDayModels((_TimeModels*)(*(int*)((IntPtr)t + 584)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeTimeModelsClearDayModels((_TimeModels*)(*(int*)((IntPtr)t + 584)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.TimeModelsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsLoad(Visitors* t, char* visitorId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsLoad((_Visitors*)(*(int*)((IntPtr)t + 1908)), visitorId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsLoad((_Visitors*)(*(int*)((IntPtr)t + 1908)), visitorId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsSetPersonClass(Visitors* t, char* persclassid)
 	{
 		Module1.VisitorsRefresh(t);
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsSetPersonClass((_Visitors*)(*(int*)((IntPtr)t + 1908)), persclassid);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsSetPersonClass((_Visitors*)(*(int*)((IntPtr)t + 1908)), persclassid);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsGetLockoutIds(Visitors* t, LockoutIds* lockoutIds, int* size)
@@ -1439,112 +1439,112 @@ internal unsafe partial class Module1
 
 	internal unsafe static API_RETURN_CODES VisitorsSetAuthorizations(Visitors* t, char** authIds, int size, DateC* validFrom, DateC* validTill)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsSetAuthorizations((_Visitors*)(*(int*)((IntPtr)t + 1908)), authIds, size, validFrom, validTill);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsSetAuthorizations((_Visitors*)(*(int*)((IntPtr)t + 1908)), authIds, size, validFrom, validTill);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsRemoveAuthorization(Visitors* t, char* authId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsRemoveAuthorization((_Visitors*)(*(int*)((IntPtr)t + 1908)), authId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsRemoveAuthorization((_Visitors*)(*(int*)((IntPtr)t + 1908)), authId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsSetPicture(Visitors* t, byte* picture, int size, char* imageType)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsSetPicture((_Visitors*)(*(int*)((IntPtr)t + 1908)), picture, size, imageType);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsSetPicture((_Visitors*)(*(int*)((IntPtr)t + 1908)), picture, size, imageType);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsGetPictureSize(Visitors* t, int* size)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsGetPictureSize((_Visitors*)(*(int*)((IntPtr)t + 1908)), size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsGetPictureSize((_Visitors*)(*(int*)((IntPtr)t + 1908)), size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsGetPicture(Visitors* t, byte* picture, int* size)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsGetPicture((_Visitors*)(*(int*)((IntPtr)t + 1908)), picture, size);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsGetPicture((_Visitors*)(*(int*)((IntPtr)t + 1908)), picture, size);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsDeletePicture(Visitors* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsDeletePicture((_Visitors*)(*(int*)((IntPtr)t + 1908)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsDeletePicture((_Visitors*)(*(int*)((IntPtr)t + 1908)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsAddCard(Visitors* t, char* cardId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsAddCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsAddCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsAddCard(Visitors* t, char* codedata, char* cardUsageTypeID, char* cardNo)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsAddCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), codedata, cardUsageTypeID, cardNo);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsAddCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), codedata, cardUsageTypeID, cardNo);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsRemoveCard(Visitors* t, char* cardId)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsRemoveCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsRemoveCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsRemoveAllCards(Visitors* t)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsRemoveAllCards((_Visitors*)(*(int*)((IntPtr)t + 1908)));
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsRemoveAllCards((_Visitors*)(*(int*)((IntPtr)t + 1908)));
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsBlockCard(Visitors* t, char* cardId, char* reason)
 	{
-		API_RETURN_CODES api_RETURN_CODES = Module1.NativeVisitorsBlockCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId, reason);
-		if (api_RETURN_CODES == 0)
+		API_RETURN_CODES returnCode = Module1.NativeVisitorsBlockCard((_Visitors*)(*(int*)((IntPtr)t + 1908)), cardId, reason);
+		if (returnCode == API_RETURN_CODES.OK)
 		{
 			Module1.VisitorsRefresh(t);
 		}
-		return api_RETURN_CODES;
+		return returnCode;
 	}
 
 	internal unsafe static API_RETURN_CODES VisitorsGetCustomField(Visitors* t, char* customFieldName, CustomFieldString* stringValue)
@@ -1600,41 +1600,41 @@ internal unsafe partial class Module1
 	internal unsafe static CW32_ACEInterface* CreateInterface(CW32_ACEInterface* t)
 	{
 		*(int*)t = 0;
-		ACEInterfaceBase* ptr = (ACEInterfaceBase*)Module1.@new(4156U);
-		bool flag = false;
-		ACEInterfaceBase* ptr2;
+		ACEInterfaceBase* block = (ACEInterfaceBase*)Module1.@new(4156U);
+		bool constructed = false;
+		ACEInterfaceBase* native;
 		try
 		{
-			if (ptr != null)
+			if (block != null)
 			{
-				ptr2 = Module1.NativeInterfaceConstruct(ptr);
-				flag = true;
+				native = Module1.NativeInterfaceConstruct(block);
+				constructed = true;
 			}
 			else
 			{
-				ptr2 = null;
-				flag = true;
+				native = null;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				Module1.delete(ptr, 4156U);
+				Module1.delete(block, 4156U);
 			}
 		}
-		*(int*)t = (int)ptr2;
+		*(int*)t = (int)native;
 		return t;
 	}
 
 	internal unsafe static void DestroyInterface(CW32_ACEInterface* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num != 0)
+		uint address = (uint)(*(int*)t);
+		if (address != 0)
 		{
-			ACEInterfaceBase* ptr = (ACEInterfaceBase*)num;
-			Module1.NativeInterfaceDestroy(ptr);
-			Module1.delete((void*)ptr, 4156U);
+			ACEInterfaceBase* native = (ACEInterfaceBase*)address;
+			Module1.NativeInterfaceDestroy(native);
+			Module1.delete((void*)native, 4156U);
 		}
 		*(int*)t = 0;
 	}
@@ -1683,18 +1683,18 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsClientIdMatching(CW32_ACEInterface* t, char* strClientID)
 	{
-		char* ptr = Module1.NativeInterfaceGetClientId((ACEInterfaceBase*)(*(int*)t), strClientID);
-		if (ptr != null)
+		char* clientId = Module1.NativeInterfaceGetClientId((ACEInterfaceBase*)(*(int*)t), strClientID);
+		if (clientId != null)
 		{
 			for (int index = 0; ; index++)
 			{
-				ushort num = ptr[index];
-				ushort num2 = strClientID[index];
-				if (num != num2)
+				ushort character = clientId[index];
+				ushort expected = strClientID[index];
+				if (character != expected)
 				{
 					break;
 				}
-				if (num == 0)
+				if (character == 0)
 				{
 					return true;
 				}
@@ -1766,8 +1766,8 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool __scrt_is_safe_for_managed_code()
 	{
-		uint num = __scrt_native_dllmain_reason;
-		if (num == 0 || num == 1)
+		uint reason = __scrt_native_dllmain_reason;
+		if (reason == 0 || reason == 1)
 		{
 			return false;
 		}
@@ -1872,9 +1872,9 @@ internal unsafe partial class Module1
 	{
 		if (Module1.domainInitialized != 0 && Interlocked.Exchange(ref Module1.domainUninitialized, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
+			bool lastAppDomain = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExitCallbacks();
-			if (flag)
+			if (lastAppDomain)
 			{
 				Module1.SetProcessUninitialized();
 			}
@@ -1888,9 +1888,9 @@ internal unsafe partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
+			bool lastAppDomain = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExitCallbacks();
-			if (flag)
+			if (lastAppDomain)
 			{
 				Module1.SetProcessUninitialized();
 			}
@@ -1923,7 +1923,7 @@ internal unsafe partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal unsafe static void LanguageSupportInitialize(LanguageSupport* t)
 	{
-		bool flag = false;
+		bool appDomainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -1935,13 +1935,13 @@ internal unsafe partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref Module1.appDomainCount);
-				flag = true;
+				appDomainCounted = true;
 			}
 			Module1.InitializeAppDomain(t);
 		}
 		catch (Exception innerException)
 		{
-			if (flag)
+			if (appDomainCounted)
 			{
 				Module1.Cleanup(t, innerException);
 			}
@@ -1949,7 +1949,7 @@ internal unsafe partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (appDomainCounted)
 			{
 				Module1.Cleanup(t, null);
 			}
@@ -2001,12 +2001,12 @@ internal unsafe partial class Module1
 	[SecurityCritical]
 	internal unsafe static int ExceptionFilter(_EXCEPTION_POINTERS* pExPtrs)
 	{
-		EHExceptionRecord* ptr = (EHExceptionRecord*)(*(int*)pExPtrs);
-		if (*(int*)ptr != -529697949)
+		EHExceptionRecord* exceptionRecord = (EHExceptionRecord*)(*(int*)pExPtrs);
+		if (*(int*)exceptionRecord != -529697949)
 		{
 			return 0;
 		}
-		*(int*)Module1.__current_exception() = (int)ptr;
+		*(int*)Module1.__current_exception() = (int)exceptionRecord;
 		int contextRecord = *(int*)((IntPtr)pExPtrs + 4);
 		*(int*)Module1.__current_exception_context() = contextRecord;
 		Module1.terminate();
@@ -2084,9 +2084,8 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (Module1.AcquireLock() == flag)
+		if (Module1.AcquireLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
@@ -2101,8 +2100,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (Module1.AcquireLock() == flag)
+		if (Module1.AcquireLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
