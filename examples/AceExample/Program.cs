@@ -1,6 +1,6 @@
 using System;
 
-// Each job of the library once, against the stand-in for the engine (stubs/acxbase).
+// Calls each part of the library once, against the stand-in for the engine (stubs/acxbase).
 class Program
 {
     static AccessEngine ace = new AccessEngine();
