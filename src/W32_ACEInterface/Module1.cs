@@ -77,18 +77,12 @@ internal unsafe partial class Module1
 	// string holders: give the holder a copy of the other's string, releasing its old one
 	internal static void AssignString(int* t, int other)
 	{
-		char* copy = null;
-		if (other != 0)
+		int old = *t;
+		Module1.MarshalStringCreate((MarshalString*)t, (other != 0) ? new string((char*)other) : null);
+		if (old != 0)
 		{
-			int length = new string((char*)other).Length;
-			copy = Module1.ACEAllocString(length + 1);
-			Buffer.MemoryCopy((void*)other, copy, (length + 1) * 2, (length + 1) * 2);
+			Module1.ACEDeleteString((char*)old);
 		}
-		if (*t != 0)
-		{
-			Module1.ACEDeleteString((char*)(*t));
-		}
-		*t = (int)copy;
 	}
 
 	internal static void AssignString(ValueString* t, int other)
